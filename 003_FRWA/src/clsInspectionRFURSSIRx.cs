@@ -1,0 +1,348 @@
+using System;
+using ZenneLin;
+using System.Configuration;
+using WeldaRa;
+using WeldaRa.NtdFR;
+using WeldaRa.ResultDataParameters;
+using System.Windows.Forms;
+
+namespace FR_WA
+{
+    /// <summary>
+    /// RSSIRxによるRX Sensitivityの確認
+    /// 説明：指定APへ接続する。
+    /// 説明：APに対象のチャネルとレートを設定する。
+    /// 説明：WTRにAPのSSIDを設定する。
+    /// 説明：WTRに対象の周波数を設定する。
+    /// 説明：RFU RSSIRx コマンドを送信しRFUの値を取得する。
+    /// 説明：RFU RSSIRx　の　Min、Max判定を閾値を使用して判定する(Config)。
+    /// 説明：WTRを終了する。
+    /// </summary>
+    public class clsInspectionRFURSSIRx : clsProcessFR_WA
+    {
+        /// <summary>
+        /// RFU_RSSIRx_dBMin_Threshold
+        /// </summary>
+        public double RFU_RSSIRx_Thresh_Min;
+        /// <summary>
+        /// RFU_RSSIRx_dBMax_Threshold
+        /// </summary>
+        public double RFU_RSSIRx_Thresh_Max;
+
+        /// <summary>
+        /// MAX尤度検査回数
+        /// </summary>
+        public int InspectRetry_num;
+
+        /// <summary>
+        ///対象周波数
+        /// </summary>
+        public int connectChannel;
+
+        /// <summary>
+        ///対象レートインデックス
+        /// </summary>
+        public int connectRateIndex;
+
+        /// <summary>
+        /// clsApController
+        /// </summary>
+        public MioApController clsApController;
+
+        /// <summary>
+        /// Doメソッド
+        /// </summary>
+        /// <returns></returns>
+        public override bool Do()
+        {
+
+            #region 試験開始ログ出力
+            // The title combines the sequence title with the error location, marking where this
+            // step starts in the log.
+            Logger.WriteWithDateTime(NtdUtility.createSeqTitle(sequenceTitle, ErrorLocation) + Environment.NewLine);
+            #endregion
+
+            #region 初期値入力チェック
+            // Every stage below runs only while the result is still Pass, so the first failure
+            // skips all later stages, including WTR_CLOSE.
+            if (sequenceResult == ResultType.Pass)
+            {
+                if (clsApController == null)
+                {
+                    Logger.WriteWithDateTime("[ERROR] clsApController == null" + Environment.NewLine);
+                    sequenceResult = ResultType.NotComplete;
+                    return false;
+                }
+            }
+            #endregion
+
+            #region RF2011クライアントからのAPへの接続
+            if (sequenceResult == ResultType.Pass)
+            {
+                // SSID The Ap name connected.
+                clsApController.setSsidName(Program.clsMngApp.application.AP_SSID.get());
+
+                // No return here; setting NotComplete is enough to skip every later stage.
+                if (!clsApController.isConnected())
+                {
+
+                    var ErrorMessage = "[ERROR] Can not connected ap.";
+                    sequenceResult = ResultType.NotComplete;
+                    NtdErrorCodeFR.SequenceError(50,
+                    (UInt16)0,
+                    0,
+                    0,
+                    ErrorMessage);
+                }
+                else
+                {
+                    // The SSID is logged only after the connection check succeeds.
+                    Logger.WriteWithDateTime("Set SSID Name = " + Program.clsMngApp.application.AP_SSID.get() + Environment.NewLine);
+                }
+            }
+            #endregion
+
+            #region APのチャネル・レート設定
+            if (sequenceResult == ResultType.Pass)
+            {
+                // Only one rate index is set, wrapped in a one-element array.
+                clsApController.IndividualSetting(connectChannel, new int[] { connectRateIndex });
+                Logger.WriteWithDateTime("connectChannel = " + connectChannel + " connectRateIndex = " + connectRateIndex + Environment.NewLine);
+            }
+            #endregion
+
+            #region WTR RF_CS open
+            if (sequenceResult == ResultType.Pass)
+            {
+                // The RF_CS_OPEN command takes no argument, so an empty string is passed.
+                F2USBCommand command = new F2USBCommand(
+                RalroRia.EnumFRCommand.RF_CS_OPEN,
+                "");
+
+                CommunicationResultF2USB result = comFR.SendCommandWithRetry(command);
+
+                if (result.totalResult != true)
+                {
+                    // If the status code is OK but the overall result is false, the device
+                    // answered but the answer was not accepted, so the step is Fail. Any other
+                    // status is a communication failure and gives NotComplete. The same rule is
+                    // used at every command below.
+                    sequenceResult = result.RSC == RalroRia.EnumResultStatusCode.OK ? ResultType.Fail : ResultType.NotComplete;
+
+                    // For an OK status the error record carries 9 and the response length;
+                    // otherwise both are 0. The second argument numbers the stage: 0 connect, 1
+                    // RF_CS open, 2 set address, 3 WTR open, 4 RSSIRx, 5 threshold, 6 WTR close.
+                    NtdErrorCodeFR.SequenceError(50,
+                    (UInt16)1,
+                    result.RSC == RalroRia.EnumResultStatusCode.OK ?
+                        (Int16)9 :
+                        (Int16)0,
+                    result.RSC == RalroRia.EnumResultStatusCode.OK ?
+                        (Int32)result.responseArgument.Length :
+                        (Int32)0,
+                    "RSC = " + result.RSC);
+                }
+            }
+            #endregion
+
+            #region セットアドレス
+            if (sequenceResult == ResultType.Pass)
+            {
+                // The AP SSID is the value sent as the SET_ADDRESS argument.
+                var adress = Program.clsMngApp.application.AP_SSID.get();
+
+                F2USBCommand command = new F2USBCommand(
+                RalroRia.EnumFRCommand.SET_ADDRESS,
+                adress);
+
+                CommunicationResultF2USB result = comFR.SendCommandWithRetry(command);
+
+                if (result.totalResult != true)
+                {
+                    sequenceResult = result.RSC == RalroRia.EnumResultStatusCode.OK ? ResultType.Fail : ResultType.NotComplete;
+
+                    NtdErrorCodeFR.SequenceError(50,
+                    (UInt16)2,
+                    result.RSC == RalroRia.EnumResultStatusCode.OK ?
+                        (Int16)9 :
+                        (Int16)0,
+                    result.RSC == RalroRia.EnumResultStatusCode.OK ?
+                        (Int32)result.responseArgument.Length :
+                        (Int32)0,
+                    "RSC = " + result.RSC);
+                }
+            }
+            #endregion
+
+            #region WTR Open
+            if (sequenceResult == ResultType.Pass)
+            {
+
+                // The channel is sent as uppercase hex without padding. For example, 36 becomes
+                // "24" and 6 becomes "6".
+                string hexadecimalChannel = String.Format("{0,0:X}", connectChannel);
+                // チャネル設定
+                F2USBCommand command = new F2USBCommand(
+                RalroRia.EnumFRCommand.WTR_OPEN,
+                hexadecimalChannel);
+
+                CommunicationResultF2USB result = comFR.SendCommandWithRetry(command);
+
+                if (result.totalResult != true)
+                {
+                    sequenceResult = result.RSC == RalroRia.EnumResultStatusCode.OK ? ResultType.Fail : ResultType.NotComplete;
+
+                    NtdErrorCodeFR.SequenceError(50,
+                    (UInt16)3,
+                    result.RSC == RalroRia.EnumResultStatusCode.OK ?
+                        (Int16)9 :
+                        (Int16)0,
+                    result.RSC == RalroRia.EnumResultStatusCode.OK ?
+                        (Int32)result.responseArgument.Length :
+                        (Int32)0,
+                    "RSC = " + result.RSC);
+                }
+            }
+            #endregion
+
+            #region RSSIRx測定
+            string RFU_RSSIRx_dB = "";
+            bool RSSIRxOKFlag = false;
+            if (sequenceResult == ResultType.Pass)
+            {
+                // The loop runs InspectRetry_num + 1 times, so 0 gives a single measurement and a
+                // negative value gives none. It stops early at the first reading inside the
+                // limits.
+                for (int i = 0; i <= this.InspectRetry_num; i++)
+                {
+                    // The receive timeout is read from app settings on every pass. If the key is
+                    // missing, Convert.ToInt32 of null gives 0.
+                    var CallBackTimeOut = Convert.ToInt32(ConfigurationSettings.AppSettings["MP_StartActiveScan_WAIT_RECEIVED_FROM_CTR"]);
+
+                    F2USBCommand command = new F2USBCommand(
+                    RalroRia.EnumFRCommand.RF_RSSIRX,
+                    "");
+
+                    // Unlike the other commands, this one passes explicit loop wait, callback
+                    // timeout, receive timeout and retry limit.
+                    CommunicationResultF2USB result = comFR.SendCommandWithRetry(command, inspectProperty.COMMAND_LOOP_WAIT, inspectProperty.CALLBACK_TIME_OUT, CallBackTimeOut, inspectProperty.CommandRetryLimit);
+
+                    if (result.totalResult != true)
+                    {
+                        sequenceResult = result.RSC == RalroRia.EnumResultStatusCode.OK ? ResultType.Fail : ResultType.NotComplete;
+
+                        NtdErrorCodeFR.SequenceError(50,
+                        (UInt16)4,
+                        result.RSC == RalroRia.EnumResultStatusCode.OK ?
+                            (Int16)9 :
+                            (Int16)0,
+                        result.RSC == RalroRia.EnumResultStatusCode.OK ?
+                            (Int32)result.responseArgument.Length :
+                            (Int32)0,
+                        "RSC = " + result.RSC);
+                    }
+                    else
+                    {
+                        var RFU_RSSIRx_dBResult = result.responseArgument;
+
+                        //IDS_F2_(RFU_RSSIRx_dB)_LABEL
+                        double RFU_RSSIRx_dB_Value = Convert.ToInt32(RFU_RSSIRx_dBResult, 16);
+
+                        #region RSSI MIN基準値判定
+                        // Equal to a limit counts as within range, since only strict less-than and
+                        // greater-than fail.
+                        if (RFU_RSSIRx_dB_Value < this.RFU_RSSIRx_Thresh_Min)
+                        {
+                            // The difference is negative when the reading is below the minimum.
+                            // For example, a reading of -70 with a minimum of -65 gives -5.
+                            var dffValue = (RFU_RSSIRx_dB_Value - RFU_RSSIRx_Thresh_Min);
+                            var MessageText = "[NG] RSSI min threshold over. Diff with threshold min = " + dffValue;
+                            sequenceResult = ResultType.Fail;
+                            NtdErrorCodeFR.SequenceError(50,
+                            (UInt16)5,
+                            result.RSC == RalroRia.EnumResultStatusCode.OK ?
+                                (Int16)9 :
+                                (Int16)0,
+                            result.RSC == RalroRia.EnumResultStatusCode.OK ?
+                                (Int32)result.responseArgument.Length :
+                                (Int32)0,
+                            "RSC = " + result.RSC);
+                        }
+                        #endregion
+
+                        #region RSSI MAX基準値判定
+                        else if (RFU_RSSIRx_dB_Value > this.RFU_RSSIRx_Thresh_Max)
+                        {
+                            // This is threshold minus reading, so it is also negative. For
+                            // example, a reading of -40 with a maximum of -45 gives -5.
+                            var dffValue = (RFU_RSSIRx_Thresh_Max - RFU_RSSIRx_dB_Value);
+                            var MessageText = "[NG] RSSI max threshold over. Diff with threshold max = " + dffValue;
+                            sequenceResult = ResultType.Fail;
+                            NtdErrorCodeFR.SequenceError(50,
+                            (UInt16)5,
+                            result.RSC == RalroRia.EnumResultStatusCode.OK ?
+                                (Int16)9 :
+                                (Int16)0,
+                            result.RSC == RalroRia.EnumResultStatusCode.OK ?
+                                (Int32)result.responseArgument.Length :
+                                (Int32)0,
+                            "RSC = " + result.RSC);
+                        }
+                        #endregion
+                        else
+                        {
+                            RSSIRxOKFlag = true;
+                        }
+
+                        // The displayed value and the summary column take the last reading taken,
+                        // even when it was out of range.
+                        RFU_RSSIRx_dB = RFU_RSSIRx_dB_Value.ToString() + " dB";
+
+                        // 「RFU RSSIRx」を更新
+                        SummaryCsv.Header["RFU RSSIRx"] = RFU_RSSIRx_dB_Value.ToString();
+
+                        //閾値判定OKは終了
+                        if (RSSIRxOKFlag)
+                        {
+                            break;
+                        }
+                    }
+                }
+            }
+            #endregion
+
+            #region WTRの終了
+            // WTR_CLOSE is sent only if everything before it passed.
+            if (sequenceResult == ResultType.Pass)
+            {
+                F2USBCommand command2 = new F2USBCommand(
+                RalroRia.EnumFRCommand.WTR_CLOSE,
+                "");
+
+                CommunicationResultF2USB result = comFR.SendCommandWithRetry(command2);
+
+                if (result.totalResult != true)
+                {
+                    sequenceResult = result.RSC == RalroRia.EnumResultStatusCode.OK ? ResultType.Fail : ResultType.NotComplete;
+
+                    NtdErrorCodeFR.SequenceError(50,
+                    (UInt16)6,
+                    result.RSC == RalroRia.EnumResultStatusCode.OK ?
+                        (Int16)9 :
+                        (Int16)0,
+                    result.RSC == RalroRia.EnumResultStatusCode.OK ?
+                        (Int32)result.responseArgument.Length :
+                        (Int32)0,
+                    "RSC = " + result.RSC);
+                }
+            }
+            #endregion
+
+            // "-" is shown when no reading was parsed, such as when an earlier stage failed.
+            NtdUtility.WriteResultToResultLabel2(DelegeteWriteText, ownControl, lblResult, sequenceResult, RFU_RSSIRx_dB != "" ? RFU_RSSIRx_dB : "-");
+
+            return false;
+
+        }
+    }
+}
