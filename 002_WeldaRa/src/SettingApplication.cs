@@ -74,6 +74,11 @@ namespace WeldaRa
 		public ExpString InspectionMachineID = new ExpString();
 
 		/// <summary>
+		/// RFU 検査で接続するアクセスポイントの SSID
+		/// </summary>
+		public ExpString AP_SSID = new ExpString();
+
+		/// <summary>
 		/// XmlEnum writes the numbers "1" to "4" into the file instead of the member names, so
 		/// renaming a member keeps old files readable but changing a number does not.
 		/// </summary>

@@ -1,13 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
 
-using MioLogger;
-using NtdUtility;
-using MioProcess;
 
 using System.Drawing;
-using MioUDP;
-using NtdErrorCode;
 
 namespace FR_WA
 {

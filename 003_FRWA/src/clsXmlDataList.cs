@@ -43,7 +43,7 @@ namespace FR_WA
             {
                 // GetHashCode on an enum returns its underlying value, so the default is the sum
                 // of the two server-number values, meaning both servers.
-                SwitchSendEmail = WeldaRa.RalroRia.SMTP_SERVER_NUMBER.SMTP_SERVER_NUMBER_1.GetHashCode() + WeldaRa.RalroRia.SMTP_SERVER_NUMBER.SMTP_SERVER_NUMBER_2.GetHashCode();
+                SwitchSendEmail = WeldaRa.RalroRia.SMTP_SERVER_NUMBER.SMTP_SERVER_1.GetHashCode() + WeldaRa.RalroRia.SMTP_SERVER_NUMBER.SMTP_SERVER_2.GetHashCode();
             }
             SmtpIpAddress1 = ConfigurationManager.AppSettings["SMTP_IP_ADDRESS1"];
             SmtpIpAddress2 = ConfigurationManager.AppSettings["SMTP_IP_ADDRESS2"];
