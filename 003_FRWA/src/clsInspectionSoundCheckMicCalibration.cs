@@ -3,14 +3,14 @@ using System.Windows.Forms;
 
 using WeldaRa;
 using WeldaRa.NtdFR;
-using WeldaRa.RalroRia;
+using static WeldaRa.RalroRia;
 using System.Globalization;
 
 namespace FR_WA
 {
     /// <summary>
     /// Calibrates the microphone PGA gain in 0.5 dB steps until the averaged amplitude falls within
-    /// amp_target ± amp_margin, then writes the final gain with PGALevelAdjustmentSetting.
+    /// amp_target ± amp_margin, then writes the final gain with AUDIO_WriteMicCal.
     /// </summary>
     public class clsInspectionSoundCheckMicCalibration : clsProcessFR_WA
     {
@@ -30,7 +30,7 @@ namespace FR_WA
 
             // The whole calibration is skipped unless earlier steps left the sequence OK. In that
             // case calibResult stays false and no NG is added here.
-            if (sequenceResult == ResultType.OK) 
+            if (sequenceResult == ResultType.kResult_OK) 
             {
                 // pga_gain is kept in dB and is changed by every pass. It is clamped to
                 // [pga_gain_min, pga_gain_max] only when it is converted to the register byte.
@@ -62,19 +62,19 @@ namespace FR_WA
                         // The clamped dB value is written back into pga_gain, so the list, the CSV
                         // and later adjustments all start from the gain actually sent.
                         calcPgaGainHex(ref pga_gain, ref pga_gain_Hex, pga_gain_min, pga_gain_max);
-                        if (sequenceResult == ResultType.OK)
+                        if (sequenceResult == ResultType.kResult_OK)
                         {
                             F2USBCommand sendCmd = new F2USBCommand(
-                                RalroRia.EnumFRCommand.Command519,
+                                RalroRia.EnumFRCommand.AUDIO_SetCodecMicCal,
                                 String.Format("{0,0:X2}", pga_gain_Hex));
                             CommunicationResultF2USB sendCmdResult = this.comFR.SendCommandWithRetry(sendCmd);
                             if (!sendCmdResult.totalResult)
                             {
                                 this.sequenceResult =
                                     sendCmdResult.RSC == EnumResultStatusCode.FAIL ?
-                                    ResultType.NG : ResultType.ERROR;
+                                    ResultType.kResult_NG : ResultType.kResult_FUNCERR;
                                 NtdErrorCodeFR.SequenceError(
-                                    NTD_SEQ.Inspection_Sound_CheckMicCalibration,
+                                    (int)NtdErrCode.EnumOrderFR.MIC_CALIBRATION,
                                     1,
                                     sendCmdResult.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
                                     sendCmdResult.RSC == EnumResultStatusCode.FAIL ? sendCmdResult.responseArgument.Length : 0,
@@ -91,19 +91,19 @@ namespace FR_WA
                         }
 
                         // 【受光3】 入力ゲイン調整動作開始
-                        if (this.sequenceResult == ResultType.OK)
+                        if (this.sequenceResult == ResultType.kResult_OK)
                         {
                             F2USBCommand sendCmd = new F2USBCommand(
-                                RalroRia.EnumFRCommand.Command528,
+                                RalroRia.EnumFRCommand.AUDIO_StartMicSampling,
                                 "");
                             CommunicationResultF2USB sendCmdResult = this.comFR.SendCommandWithRetry(sendCmd);
                             if (!sendCmdResult.totalResult)
                             {
                                 this.sequenceResult =
                                     sendCmdResult.RSC == EnumResultStatusCode.FAIL ?
-                                    ResultType.NG : ResultType.ERROR;
+                                    ResultType.kResult_NG : ResultType.kResult_FUNCERR;
                                 NtdErrorCodeFR.SequenceError(
-                                    NTD_SEQ.Inspection_Sound_CheckMicCalibration,
+                                    (int)NtdErrCode.EnumOrderFR.MIC_CALIBRATION,
                                     2,
                                     sendCmdResult.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
                                     sendCmdResult.RSC == EnumResultStatusCode.FAIL ? sendCmdResult.responseArgument.Length : 0,
@@ -112,13 +112,13 @@ namespace FR_WA
                         }
                         // 【受光4】 マイク入力検査開始
                         // マイク振幅量を取得
-                        if (this.sequenceResult == ResultType.OK)
+                        if (this.sequenceResult == ResultType.kResult_OK)
                         {
                             // Both counts are sent as three-digit uppercase hex joined by '#'. For
                             // example, 16 and 4 become "010#004".
                             string args = String.Format("{0,0:X3}", get_mic_amplitude_plot_num) + "#" + String.Format("{0,0:X3}", get_mic_amplitude_measurement_num);
                             F2USBCommand sendCmd = new F2USBCommand(
-                                 RalroRia.EnumFRCommand.Command530,
+                                 RalroRia.EnumFRCommand.AUDIO_GetMicAmplitude,
                                  args
                             );
                             CommunicationResultF2USB sendCmdResult = this.comFR.SendCommandWithRetry(sendCmd);
@@ -126,9 +126,9 @@ namespace FR_WA
                             {
                                 this.sequenceResult =
                                     sendCmdResult.RSC == EnumResultStatusCode.FAIL ?
-                                    ResultType.NG : ResultType.ERROR;
+                                    ResultType.kResult_NG : ResultType.kResult_FUNCERR;
                                 NtdErrorCodeFR.SequenceError(
-                                    NTD_SEQ.Inspection_Sound_CheckMicCalibration,
+                                    (int)NtdErrCode.EnumOrderFR.MIC_CALIBRATION,
                                     3,
                                     sendCmdResult.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
                                     sendCmdResult.RSC == EnumResultStatusCode.FAIL ? sendCmdResult.responseArgument.Length : 0,
@@ -142,7 +142,7 @@ namespace FR_WA
                                 if (args2.Length < 4)
                                 {
                                     Logger.WriteWithDateTime("[ERROR] args.Length is too few." + System.Environment.NewLine);
-                                    this.sequenceResult = ResultType.ERROR;
+                                    this.sequenceResult = ResultType.kResult_FUNCERR;
                                 }
                                 else
                                 {
@@ -155,25 +155,25 @@ namespace FR_WA
                                     if (!ushort.TryParse(args2[0], System.Globalization.NumberStyles.HexNumber, null, out samplingAmpDataAverage)) //振幅平均データ
                                     {
                                         Logger.WriteWithDateTime("[NG] Can not try parse samplingAmpDataAverage. args[0] = " + args2[0] + System.Environment.NewLine);
-                                        this.sequenceResult = ResultType.NG;
+                                        this.sequenceResult = ResultType.kResult_NG;
                                     }
                                     ushort samplingAmpDataMax;
                                     if (!ushort.TryParse(args2[1], System.Globalization.NumberStyles.HexNumber, null, out samplingAmpDataMax)) //振幅最大データ
                                     {
                                         Logger.WriteWithDateTime("[NG] Can not try parse samplingAmpDataMax. args[1] = " + args2[1] + System.Environment.NewLine);
-                                        this.sequenceResult = ResultType.NG;
+                                        this.sequenceResult = ResultType.kResult_NG;
                                     }
                                     ushort samplingAmpDataMin;
                                     if (!ushort.TryParse(args2[2], System.Globalization.NumberStyles.HexNumber, null, out samplingAmpDataMin)) //振幅最小データ
                                     {
                                         Logger.WriteWithDateTime("[NG] Can not try parse samplingAmpDataMin. args[2] = " + args2[2] + System.Environment.NewLine);
-                                        this.sequenceResult = ResultType.NG;
+                                        this.sequenceResult = ResultType.kResult_NG;
                                     }
                                     long samplingDataOffset;
                                     if (!long.TryParse(args2[3], System.Globalization.NumberStyles.HexNumber, null, out samplingDataOffset)) //振幅オフセットデータ
                                     {
                                         Logger.WriteWithDateTime("[NG] Can not try parse samplingDataOffset. args[3] = " + args2[3] + System.Environment.NewLine);
-                                        this.sequenceResult = ResultType.NG;
+                                        this.sequenceResult = ResultType.kResult_NG;
                                     }
                                     Logger.WriteWithDateTime("ave = " + samplingAmpDataAverage + " max = " + samplingAmpDataMax + " min = " + samplingAmpDataMin + " offset = " + samplingDataOffset + System.Environment.NewLine);
                                     // Only the average drives the adjustment. Max, min and offset
@@ -219,19 +219,19 @@ namespace FR_WA
                                 // 100 and margin 5 accept 95 through 105.
                                 if (amp_target - amp_margin <= amp_input && amp_input <= amp_target + amp_margin)
                                 {
-                                    if (this.sequenceResult == ResultType.OK)
+                                    if (this.sequenceResult == ResultType.kResult_OK)
                                     {
                                         F2USBCommand sendCmd = new F2USBCommand(
-                                            RalroRia.EnumFRCommand.PGALevelAdjustmentSetting,
+                                            RalroRia.EnumFRCommand.AUDIO_WriteMicCal,
                                             String.Format("{0,0:X2}", pga_gain_Hex));
                                         CommunicationResultF2USB sendCmdResult = this.comFR.SendCommandWithRetry(sendCmd);
                                         if (!sendCmdResult.totalResult)
                                         {
                                             this.sequenceResult =
                                                 sendCmdResult.RSC == EnumResultStatusCode.FAIL ?
-                                                ResultType.NG : ResultType.ERROR;
+                                                ResultType.kResult_NG : ResultType.kResult_FUNCERR;
                                             NtdErrorCodeFR.SequenceError(
-                                                NTD_SEQ.Inspection_Sound_CheckMicCalibration,
+                                                (int)NtdErrCode.EnumOrderFR.MIC_CALIBRATION,
                                                 5,
                                                 sendCmdResult.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
                                                 sendCmdResult.RSC == EnumResultStatusCode.FAIL ? sendCmdResult.responseArgument.Length : 0,
@@ -261,7 +261,7 @@ namespace FR_WA
                             // This early exit only covers passes with index 2 or more. On passes 0
                             // and 1, a failure just makes the later sends skip until the loop
                             // ends.
-                            if (sequenceResult == ResultType.NG || sequenceResult == ResultType.ERROR)
+                            if (sequenceResult == ResultType.kResult_NG || sequenceResult == ResultType.kResult_FUNCERR)
                             {
                                 break;
                             }
@@ -269,21 +269,21 @@ namespace FR_WA
 
                     }
                 }
-                // Command529 is sent after the loop whenever the sequence is still OK, whether or
+                // AUDIO_StopMicSampling is sent after the loop whenever the sequence is still OK, whether or
                 // not calibration succeeded.
-                if (this.sequenceResult == ResultType.OK)
+                if (this.sequenceResult == ResultType.kResult_OK)
                 {
                     F2USBCommand sendCmd = new F2USBCommand(
-                            RalroRia.EnumFRCommand.Command529,
+                            RalroRia.EnumFRCommand.AUDIO_StopMicSampling,
                             "");
                     CommunicationResultF2USB sendCmdResult = this.comFR.SendCommandWithRetry(sendCmd);
                     if (!sendCmdResult.totalResult)
                     {
                         this.sequenceResult =
                             sendCmdResult.RSC == EnumResultStatusCode.FAIL ?
-                            ResultType.NG : ResultType.ERROR;
+                            ResultType.kResult_NG : ResultType.kResult_FUNCERR;
                         NtdErrorCodeFR.SequenceError(
-                            NTD_SEQ.Inspection_Sound_CheckMicCalibration,
+                            (int)NtdErrCode.EnumOrderFR.MIC_CALIBRATION,
                             6,
                             sendCmdResult.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
                             sendCmdResult.RSC == EnumResultStatusCode.FAIL ? sendCmdResult.responseArgument.Length : 0,
@@ -293,9 +293,9 @@ namespace FR_WA
                 
                 if (!calibResult)
                 {
-                    this.sequenceResult = ResultType.NG;
+                    this.sequenceResult = ResultType.kResult_NG;
                     NtdErrorCodeFR.SequenceError(
-                            NTD_SEQ.Inspection_Sound_CheckMicCalibration,
+                            (int)NtdErrCode.EnumOrderFR.MIC_CALIBRATION,
                             4,
                             0,
                             0,

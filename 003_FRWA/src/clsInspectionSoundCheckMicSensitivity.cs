@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Globalization;
 using WeldaRa;
+using NtdFR = WeldaRa.NtdFR;
 using ZenneLin;
 
 namespace FR_WA
@@ -45,20 +46,20 @@ namespace FR_WA
                     NtdFR.CommunicationResultF2USB result = comFR.SendCommandWithRetry(cmd);
                     if (result.totalResult == false)
                     {
-                        // A ResponseFailed status counts as a product NG. Any other failed status
+                        // A FAIL status counts as a product NG. Any other failed status
                         // counts as a function error.
-                        sequenceResult = (result.RSC == RalroRia.EnumResultStatusCode.ResponseFailed)
+                        sequenceResult = (result.RSC == RalroRia.EnumResultStatusCode.FAIL)
                             ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
                         // The fourth argument is the reply argument length only for
-                        // ResponseFailed, and 0 otherwise. Every command below handles errors the
+                        // FAIL, and 0 otherwise. Every command below handles errors the
                         // same way.
                         NtdErrorCodeFR.SequenceError(
                             (int)NtdErrCode.EnumOrderFR.MIC_SENSITIVITY,
                             (int)NtdErrCode.EnumOrderWAFR.CHECK_SOUND_MIC_SENSITIVITY_MIC_GAIN_CALIB_APPLY_AUDIO_APPLY_MIC,
-                            (result.RSC == RalroRia.EnumResultStatusCode.ResponseFailed) ? 
+                            (result.RSC == RalroRia.EnumResultStatusCode.FAIL) ? 
                                 (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG :
                                 (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
-                            (result.RSC == RalroRia.EnumResultStatusCode.ResponseFailed) ? 
+                            (result.RSC == RalroRia.EnumResultStatusCode.FAIL) ? 
                                 result.responseArgument.Length : 0,
                             "RSC = " + result.RSC
                         );
@@ -110,21 +111,21 @@ namespace FR_WA
                     // The rate is set before playback starts. After the 32 kHz rate is set below,
                     // playback is started again.
                     NtdFR.F2USBCommand cmd = new NtdFR.F2USBCommand(
-                            RalroRia.EnumFRCommand.AUDIO_SetPlaySamplingRate,
+                            RalroRia.EnumFRCommand.AUDIO_SetSamplingRate,
                             ((int)Define.FR_AUDIO_SamplingRate.kHZ_16_36).ToString()
                         );
                     NtdFR.CommunicationResultF2USB result = comFR.SendCommandWithRetry(cmd);
                     if (result.totalResult == false)
                     {
-                        sequenceResult = (result.RSC == RalroRia.EnumResultStatusCode.ResponseFailed)
+                        sequenceResult = (result.RSC == RalroRia.EnumResultStatusCode.FAIL)
                             ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
                         NtdErrorCodeFR.SequenceError(
                             (int)NtdErrCode.EnumOrderFR.MIC_SENSITIVITY,
                             (int)NtdErrCode.EnumOrderWAFR.CHECK_SOUND_MIC_SENSITIVITY_16KHZ_AUDIO_SET_SAMPLING_RATE,
-                            (result.RSC == RalroRia.EnumResultStatusCode.ResponseFailed) ? 
+                            (result.RSC == RalroRia.EnumResultStatusCode.FAIL) ? 
                                 (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG :
                                 (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
-                            (result.RSC == RalroRia.EnumResultStatusCode.ResponseFailed) ? 
+                            (result.RSC == RalroRia.EnumResultStatusCode.FAIL) ? 
                                 result.responseArgument.Length : 0,
                             "RSC = " + result.RSC
                         );
@@ -134,21 +135,21 @@ namespace FR_WA
                 if (sequenceResult == ResultType.kResult_OK)
                 {
                     NtdFR.F2USBCommand cmd = new NtdFR.F2USBCommand(
-                            RalroRia.EnumFRCommand.AUDIO_StartPlaySound,
+                            RalroRia.EnumFRCommand.AUDIO_PlaySound,
                             ""
                         );
                     NtdFR.CommunicationResultF2USB result = comFR.SendCommandWithRetry(cmd);
                     if (result.totalResult == false)
                     {
-                        sequenceResult = (result.RSC == RalroRia.EnumResultStatusCode.ResponseFailed)
+                        sequenceResult = (result.RSC == RalroRia.EnumResultStatusCode.FAIL)
                             ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
                         NtdErrorCodeFR.SequenceError(
                             (int)NtdErrCode.EnumOrderFR.MIC_SENSITIVITY,
                             (int)NtdErrCode.EnumOrderWAFR.CHECK_SOUND_MIC_SENSITIVITY_16KHZ_AUDIO_START_PLAY_SOUND,
-                            (result.RSC == RalroRia.EnumResultStatusCode.ResponseFailed) ? 
+                            (result.RSC == RalroRia.EnumResultStatusCode.FAIL) ? 
                                 (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG :
                                 (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
-                            (result.RSC == RalroRia.EnumResultStatusCode.ResponseFailed) ? 
+                            (result.RSC == RalroRia.EnumResultStatusCode.FAIL) ? 
                                 result.responseArgument.Length : 0,
                             "RSC = " + result.RSC
                         );
@@ -178,15 +179,15 @@ namespace FR_WA
                     NtdFR.CommunicationResultF2USB result = comFR.SendCommandWithRetry(cmd);
                     if (result.totalResult == false)
                     {
-                        sequenceResult = (result.RSC == RalroRia.EnumResultStatusCode.ResponseFailed)
+                        sequenceResult = (result.RSC == RalroRia.EnumResultStatusCode.FAIL)
                             ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
                         NtdErrorCodeFR.SequenceError(
                             (int)NtdErrCode.EnumOrderFR.MIC_SENSITIVITY,
                             (int)NtdErrCode.EnumOrderWAFR.CHECK_SOUND_MIC_SENSITIVITY_16KHZ_AUDIO_GET_MIC_PLAY_10_SECONDS_SAMPLING_DATA,
-                            (result.RSC == RalroRia.EnumResultStatusCode.ResponseFailed) ? 
+                            (result.RSC == RalroRia.EnumResultStatusCode.FAIL) ? 
                                 (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG :
                                 (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
-                            (result.RSC == RalroRia.EnumResultStatusCode.ResponseFailed) ? 
+                            (result.RSC == RalroRia.EnumResultStatusCode.FAIL) ? 
                                 result.responseArgument.Length : 0,
                             "RSC = " + result.RSC
                         );
@@ -381,23 +382,23 @@ namespace FR_WA
                     // The second pass at 32 kHz repeats set rate, start play, read and check. It
                     // sends the same plot and measurement arguments as the 16 kHz pass.
                     NtdFR.F2USBCommand cmd = new NtdFR.F2USBCommand(
-                            RalroRia.EnumFRCommand.AUDIO_SetPlaySamplingRate,
+                            RalroRia.EnumFRCommand.AUDIO_SetSamplingRate,
                             ((int)Define.FR_AUDIO_SamplingRate.kHZ_32_73).ToString()
                         );
                     NtdFR.CommunicationResultF2USB result = comFR.SendCommandWithRetry(cmd);
                     if (result.totalResult == false)
                     {
-                        sequenceResult = (result.RSC == RalroRia.EnumResultStatusCode.ResponseFailed)
+                        sequenceResult = (result.RSC == RalroRia.EnumResultStatusCode.FAIL)
                             ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
                         // This failure and the next two use the 16 kHz order codes. Only the 32
                         // kHz limit check has its own code.
                         NtdErrorCodeFR.SequenceError(
                             (int)NtdErrCode.EnumOrderFR.MIC_SENSITIVITY,
                             (int)NtdErrCode.EnumOrderWAFR.CHECK_SOUND_MIC_SENSITIVITY_16KHZ_AUDIO_SET_SAMPLING_RATE,
-                            (result.RSC == RalroRia.EnumResultStatusCode.ResponseFailed) ? 
+                            (result.RSC == RalroRia.EnumResultStatusCode.FAIL) ? 
                                 (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG :
                                 (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
-                            (result.RSC == RalroRia.EnumResultStatusCode.ResponseFailed) ? 
+                            (result.RSC == RalroRia.EnumResultStatusCode.FAIL) ? 
                                 result.responseArgument.Length : 0,
                             "RSC = " + result.RSC
                         );
@@ -407,21 +408,21 @@ namespace FR_WA
                 if (sequenceResult == ResultType.kResult_OK)
                 {
                     NtdFR.F2USBCommand cmd = new NtdFR.F2USBCommand(
-                            RalroRia.EnumFRCommand.AUDIO_StartPlaySound,
+                            RalroRia.EnumFRCommand.AUDIO_PlaySound,
                             ""
                         );
                     NtdFR.CommunicationResultF2USB result = comFR.SendCommandWithRetry(cmd);
                     if (result.totalResult == false)
                     {
-                        sequenceResult = (result.RSC == RalroRia.EnumResultStatusCode.ResponseFailed)
+                        sequenceResult = (result.RSC == RalroRia.EnumResultStatusCode.FAIL)
                             ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
                         NtdErrorCodeFR.SequenceError(
                             (int)NtdErrCode.EnumOrderFR.MIC_SENSITIVITY,
                             (int)NtdErrCode.EnumOrderWAFR.CHECK_SOUND_MIC_SENSITIVITY_16KHZ_AUDIO_START_PLAY_SOUND,
-                            (result.RSC == RalroRia.EnumResultStatusCode.ResponseFailed) ? 
+                            (result.RSC == RalroRia.EnumResultStatusCode.FAIL) ? 
                                 (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG :
                                 (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
-                            (result.RSC == RalroRia.EnumResultStatusCode.ResponseFailed) ? 
+                            (result.RSC == RalroRia.EnumResultStatusCode.FAIL) ? 
                                 result.responseArgument.Length : 0,
                             "RSC = " + result.RSC
                         );
@@ -441,15 +442,15 @@ namespace FR_WA
                     NtdFR.CommunicationResultF2USB result = comFR.SendCommandWithRetry(cmd);
                     if (result.totalResult == false)
                     {
-                        sequenceResult = (result.RSC == RalroRia.EnumResultStatusCode.ResponseFailed)
+                        sequenceResult = (result.RSC == RalroRia.EnumResultStatusCode.FAIL)
                             ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
                         NtdErrorCodeFR.SequenceError(
                             (int)NtdErrCode.EnumOrderFR.MIC_SENSITIVITY,
                             (int)NtdErrCode.EnumOrderWAFR.CHECK_SOUND_MIC_SENSITIVITY_16KHZ_AUDIO_GET_MIC_PLAY_10_SECONDS_SAMPLING_DATA,
-                            (result.RSC == RalroRia.EnumResultStatusCode.ResponseFailed) ? 
+                            (result.RSC == RalroRia.EnumResultStatusCode.FAIL) ? 
                                 (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG :
                                 (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
-                            (result.RSC == RalroRia.EnumResultStatusCode.ResponseFailed) ? 
+                            (result.RSC == RalroRia.EnumResultStatusCode.FAIL) ? 
                                 result.responseArgument.Length : 0,
                             "RSC = " + result.RSC
                         );
@@ -622,26 +623,26 @@ namespace FR_WA
                      }
                   }
 
-            // PC : FR_AUDIO_StopPlaySound させる
+            // PC : AUDIO_StopSound させる
             if (sequenceResult == ResultType.kResult_OK)
             {
                 // Stop is sent once, after both passes, and only when everything before it passed.
                 NtdFR.F2USBCommand cmd = new NtdFR.F2USBCommand(
-                        RalroRia.EnumFRCommand.AUDIO_StopPlaySound,
+                        RalroRia.EnumFRCommand.AUDIO_StopSound,
                         ""
                     );
                 NtdFR.CommunicationResultF2USB result = comFR.SendCommandWithRetry(cmd);
                 if (result.totalResult == false)
                 {
-                    sequenceResult = (result.RSC == RalroRia.EnumResultStatusCode.ResponseFailed)
+                    sequenceResult = (result.RSC == RalroRia.EnumResultStatusCode.FAIL)
                         ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
                     NtdErrorCodeFR.SequenceError(
                         (int)NtdErrCode.EnumOrderFR.MIC_SENSITIVITY,
                         (int)NtdErrCode.EnumOrderWAFR.CHECK_SOUND_MIC_SENSITIVITY_END_AUDIO_STOP_PLAY_SOUND,
-                        (result.RSC == RalroRia.EnumResultStatusCode.ResponseFailed) ? 
+                        (result.RSC == RalroRia.EnumResultStatusCode.FAIL) ? 
                             (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG :
                             (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
-                        (result.RSC == RalroRia.EnumResultStatusCode.ResponseFailed) ? 
+                        (result.RSC == RalroRia.EnumResultStatusCode.FAIL) ? 
                             result.responseArgument.Length : 0,
                         "RSC = " + result.RSC
                     );

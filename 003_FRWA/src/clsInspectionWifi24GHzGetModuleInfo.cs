@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 
 using WeldaRa;
+using NtdFR = WeldaRa.NtdFR;
 
 
 namespace FR_WA
@@ -30,23 +31,23 @@ namespace FR_WA
             Logger.WriteWithDateTime(NtdUtility.createSeqTitle(sequenceTitle, ErrorLocation) + Environment.NewLine);
 
             //MacAddress
-            if (sequenceResult == ResultType.PASS)
+            if (sequenceResult == ResultType.kResult_OK)
             {
-                // The MAC address read runs only while the step is still PASS, so a step that
+                // The MAC address read runs only while the step is still kResult_OK, so a step that
                 // starts in another state sends no commands at all.
-                NtdFR.F2USBCommand commandF2USB = new NtdFR.F2USBCommand(RalroRia.EnumFRCommand.EnumFRCommand_CommonMacAdressRead, "");
+                NtdFR.F2USBCommand commandF2USB = new NtdFR.F2USBCommand(RalroRia.EnumFRCommand.CTR_GetMacAddress, "");
                 NtdFR.CommunicationResultF2USB comResult = comFR.SendCommandWithRetry(commandF2USB);
                 //通信エラー
                 if (comResult.totalResult == false)
                 {
-                    // A response carrying an error status code becomes NG (the device answered but
-                    // refused); any other failure, such as no reply, becomes ERROR.
-                    sequenceResult = comResult.RSC == RalroRia.EnumResultStatusCode.RSCIsError ? ResultType.NG : ResultType.ERROR;
+                    // A response carrying the FAIL status code becomes kResult_NG (the device answered
+                    // but refused); any other failure, such as no reply, becomes kResult_FUNCERR.
+                    sequenceResult = comResult.RSC == RalroRia.EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
                     // The detail value is the response argument length only when the device
                     // answered with an error status; with no response it is 0.
-                    NtdErrorCodeFR.SequenceError((int)ErrorCodeFR.SequenceNo.CTR_Wifi24GHz, (int)ErrorCodeFR.CTR_Wifi24GHz.Get_MacAddress, 
-                        comResult.RSC == RalroRia.EnumResultStatusCode.RSCIsError ? (int)NtdErrorCode.ErrorNoCommon.ResponseFailureInsufficient : (int)NtdErrorCode.ErrorNoCommon.FailureNoResponse
-                        ,comResult.RSC == RalroRia.EnumResultStatusCode.RSCIsError ? comResult.responseArgument.Length : 0, "RSC = " + comResult.RSC);
+                    NtdErrorCodeFR.SequenceError((int)NtdErrCode.EnumOrderFR.WIFI24GHZ_GET_MODULE_INFO, (int)NtdErrCode.EnumOrderWAFR.WIFI24GHZ_GET_MODULE_INFO_MAC_ADDRESS, 
+                        comResult.RSC == RalroRia.EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR
+                        ,comResult.RSC == RalroRia.EnumResultStatusCode.FAIL ? comResult.responseArgument.Length : 0, "RSC = " + comResult.RSC);
                 }
                 else
                 {
@@ -62,19 +63,19 @@ namespace FR_WA
             }
 
             //ModuleID
-            if (sequenceResult == ResultType.PASS)
+            if (sequenceResult == ResultType.kResult_OK)
             {
                 // Each later read checks sequenceResult again, which is what stops the chain after
                 // the first failure.
-                NtdFR.F2USBCommand commandF2USB = new NtdFR.F2USBCommand(RalroRia.EnumFRCommand.EnumFRCommand_CommonRfModelIdRead ,"");
+                NtdFR.F2USBCommand commandF2USB = new NtdFR.F2USBCommand(RalroRia.EnumFRCommand.CTR_GetModuleID ,"");
                 NtdFR.CommunicationResultF2USB comResult = comFR.SendCommandWithRetry(commandF2USB);
                 //通信エラー
                 if (comResult.totalResult == false)
                 {
-                    sequenceResult = comResult.RSC == RalroRia.EnumResultStatusCode.RSCIsError ? ResultType.NG : ResultType.ERROR;
-                    NtdErrorCodeFR.SequenceError((int)ErrorCodeFR.SequenceNo.CTR_Wifi24GHz, (int)ErrorCodeFR.CTR_Wifi24GHz.Get_ModuleID,
-                        comResult.RSC == RalroRia.EnumResultStatusCode.RSCIsError ? (int)NtdErrorCode.ErrorNoCommon.ResponseFailureInsufficient : (int)NtdErrorCode.ErrorNoCommon.FailureNoResponse
-                        , comResult.RSC == RalroRia.EnumResultStatusCode.RSCIsError ? comResult.responseArgument.Length : 0, "RSC = " + comResult.RSC);
+                    sequenceResult = comResult.RSC == RalroRia.EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
+                    NtdErrorCodeFR.SequenceError((int)NtdErrCode.EnumOrderFR.WIFI24GHZ_GET_MODULE_INFO, (int)NtdErrCode.EnumOrderWAFR.WIFI24GHZ_GET_MODULE_INFO_MODULE_ID,
+                        comResult.RSC == RalroRia.EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR
+                        , comResult.RSC == RalroRia.EnumResultStatusCode.FAIL ? comResult.responseArgument.Length : 0, "RSC = " + comResult.RSC);
                 }
                 else
                 {
@@ -87,17 +88,17 @@ namespace FR_WA
             }
 
             //FWType
-            if (sequenceResult == ResultType.PASS)
+            if (sequenceResult == ResultType.kResult_OK)
             {
-                NtdFR.F2USBCommand commandF2USB = new NtdFR.F2USBCommand(RalroRia.EnumFRCommand.EnumFRCommand_CommonFirmwareTypeRead, "");
+                NtdFR.F2USBCommand commandF2USB = new NtdFR.F2USBCommand(RalroRia.EnumFRCommand.CTR_GetFirmwareType, "");
                 NtdFR.CommunicationResultF2USB comResult = comFR.SendCommandWithRetry(commandF2USB);
                 //通信エラー
                 if (comResult.totalResult == false)
                 {
-                    sequenceResult = comResult.RSC == RalroRia.EnumResultStatusCode.RSCIsError ? ResultType.NG : ResultType.ERROR;
-                    NtdErrorCodeFR.SequenceError((int)ErrorCodeFR.SequenceNo.CTR_Wifi24GHz, (int)ErrorCodeFR.CTR_Wifi24GHz.Get_FirmwareType,
-                        comResult.RSC == RalroRia.EnumResultStatusCode.RSCIsError ? (int)NtdErrorCode.ErrorNoCommon.ResponseFailureInsufficient : (int)NtdErrorCode.ErrorNoCommon.FailureNoResponse
-                        , comResult.RSC == RalroRia.EnumResultStatusCode.RSCIsError ? comResult.responseArgument.Length : 0, "RSC = " + comResult.RSC);
+                    sequenceResult = comResult.RSC == RalroRia.EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
+                    NtdErrorCodeFR.SequenceError((int)NtdErrCode.EnumOrderFR.WIFI24GHZ_GET_MODULE_INFO, (int)NtdErrCode.EnumOrderWAFR.WIFI24GHZ_GET_MODULE_INFO_FIRMWARE_TYPE,
+                        comResult.RSC == RalroRia.EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR
+                        , comResult.RSC == RalroRia.EnumResultStatusCode.FAIL ? comResult.responseArgument.Length : 0, "RSC = " + comResult.RSC);
                 }
                 else
                 {
@@ -110,17 +111,17 @@ namespace FR_WA
             }
 
             //FWVer
-            if (sequenceResult == ResultType.PASS)
+            if (sequenceResult == ResultType.kResult_OK)
             {
-                NtdFR.F2USBCommand commandF2USB = new NtdFR.F2USBCommand(RalroRia.EnumFRCommand.EnumFRCommand_CommonFirmwareVersionRead, "");
+                NtdFR.F2USBCommand commandF2USB = new NtdFR.F2USBCommand(RalroRia.EnumFRCommand.CTR_GetFirmwareVersion, "");
                 NtdFR.CommunicationResultF2USB comResult = comFR.SendCommandWithRetry(commandF2USB);
                 //通信エラー
                 if (comResult.totalResult == false)
                 {
-                    sequenceResult = comResult.RSC == RalroRia.EnumResultStatusCode.RSCIsError ? ResultType.NG : ResultType.ERROR;
-                    NtdErrorCodeFR.SequenceError((int)ErrorCodeFR.SequenceNo.CTR_Wifi24GHz, (int)ErrorCodeFR.CTR_Wifi24GHz.Get_FWVersion,
-                        comResult.RSC == RalroRia.EnumResultStatusCode.RSCIsError ? (int)NtdErrorCode.ErrorNoCommon.ResponseFailureInsufficient : (int)NtdErrorCode.ErrorNoCommon.FailureNoResponse
-                        , comResult.RSC == RalroRia.EnumResultStatusCode.RSCIsError ? comResult.responseArgument.Length : 0, "RSC = " + comResult.RSC);
+                    sequenceResult = comResult.RSC == RalroRia.EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
+                    NtdErrorCodeFR.SequenceError((int)NtdErrCode.EnumOrderFR.WIFI24GHZ_GET_MODULE_INFO, (int)NtdErrCode.EnumOrderWAFR.WIFI24GHZ_GET_MODULE_INFO_FIRMWARE_VERSION,
+                        comResult.RSC == RalroRia.EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR
+                        , comResult.RSC == RalroRia.EnumResultStatusCode.FAIL ? comResult.responseArgument.Length : 0, "RSC = " + comResult.RSC);
                 }
                 else
                 {
@@ -133,17 +134,17 @@ namespace FR_WA
             }
 
             //Region
-            if (sequenceResult == ResultType.PASS)
+            if (sequenceResult == ResultType.kResult_OK)
             {
-                NtdFR.F2USBCommand commandF2USB = new NtdFR.F2USBCommand(RalroRia.EnumFRCommand.EnumFRCommand_CommonRegionRead, "");
+                NtdFR.F2USBCommand commandF2USB = new NtdFR.F2USBCommand(RalroRia.EnumFRCommand.CTR_GetRegion, "");
                 NtdFR.CommunicationResultF2USB comResult = comFR.SendCommandWithRetry(commandF2USB);
                 //通信エラー
                 if (comResult.totalResult == false)
                 {
-                    sequenceResult = comResult.RSC == RalroRia.EnumResultStatusCode.RSCIsError ? ResultType.NG : ResultType.ERROR;
-                    NtdErrorCodeFR.SequenceError((int)ErrorCodeFR.SequenceNo.CTR_Wifi24GHz, (int)ErrorCodeFR.CTR_Wifi24GHz.Get_Region,
-                        comResult.RSC == RalroRia.EnumResultStatusCode.RSCIsError ? (int)NtdErrorCode.ErrorNoCommon.ResponseFailureInsufficient : (int)NtdErrorCode.ErrorNoCommon.FailureNoResponse
-                        , comResult.RSC == RalroRia.EnumResultStatusCode.RSCIsError ? comResult.responseArgument.Length : 0, "RSC = " + comResult.RSC);
+                    sequenceResult = comResult.RSC == RalroRia.EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
+                    NtdErrorCodeFR.SequenceError((int)NtdErrCode.EnumOrderFR.WIFI24GHZ_GET_MODULE_INFO, (int)NtdErrCode.EnumOrderWAFR.WIFI24GHZ_GET_MODULE_INFO_REGION,
+                        comResult.RSC == RalroRia.EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR
+                        , comResult.RSC == RalroRia.EnumResultStatusCode.FAIL ? comResult.responseArgument.Length : 0, "RSC = " + comResult.RSC);
                 }
                 else
                 {
@@ -156,7 +157,7 @@ namespace FR_WA
             }
             
             // Shows the final result whether or not a read failed, so the operator always sees
-            // PASS, NG or ERROR.
+            // OK, NG or ERROR.
             NtdUtility.WriteResultToResultLabel2(DelegeteWriteText, ownControl, lblResult, sequenceResult, "-");
             // Always returns false, so the outcome is carried only in sequenceResult, not in this
             // return value.

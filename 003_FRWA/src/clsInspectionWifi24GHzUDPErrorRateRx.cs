@@ -3,8 +3,7 @@ using System.Windows.Forms;
 
 using WeldaRa;
 using WeldaRa.NtdFR;
-using WeldaRa.RalroRia;
-using MioUDP;
+using static WeldaRa.RalroRia;
 using System.Net.Sockets;
 
 namespace FR_WA
@@ -55,18 +54,18 @@ namespace FR_WA
                 // The difference is negative when below the minimum. For example, rate 0.1 with
                 // minimum 0.2 gives -0.1.
                 string text_min = "[NG] errorRate min threshold over. Diff with threshold min = " + (errorRate - UDPErrorRateRx_Thresh_Min);
-                this.sequenceResult = ResultType.NG;
+                this.sequenceResult = ResultType.kResult_NG;
                 if (Wifi24GHz_C == 1)
                 {
-                    NtdErrorCodeFR.SequenceError(NTD_SEQ.Inspection_Wifi24GHz_UDPErrorRateRxC1, 0, 0, 0, text_min);
+                    NtdErrorCodeFR.SequenceError((int)NtdErrCode.EnumOrderFR.WIFI24GHZ_C1_UDP_ERROR_RATE_RX, 0, 0, 0, text_min);
                 }
                 else if (Wifi24GHz_C == 2)
                 {
-                    NtdErrorCodeFR.SequenceError(NTD_SEQ.Inspection_Wifi24GHz_UDPErrorRateRxC2, 0, 0, 0, text_min);
+                    NtdErrorCodeFR.SequenceError((int)NtdErrCode.EnumOrderFR.WIFI24GHZ_C2_UDP_ERROR_RATE_RX, 0, 0, 0, text_min);
                 }
                 else if (Wifi24GHz_C == 3)
                 {
-                    NtdErrorCodeFR.SequenceError(NTD_SEQ.Inspection_Wifi24GHz_UDPErrorRateRxC3, 0, 0, 0, text_min);
+                    NtdErrorCodeFR.SequenceError((int)NtdErrCode.EnumOrderFR.WIFI24GHZ_C3_UDP_ERROR_RATE_RX, 0, 0, 0, text_min);
                 }
             }
             else if (UDPErrorRateRx_Thresh_Max < errorRate)
@@ -74,18 +73,18 @@ namespace FR_WA
                 // The difference is negative when above the maximum, so both messages report a
                 // negative distance.
                 string text_max = "[NG] errorRate max threshold over. Diff with threshold max = " + (UDPErrorRateRx_Thresh_Max - errorRate);
-                this.sequenceResult = ResultType.NG;
+                this.sequenceResult = ResultType.kResult_NG;
                 if (Wifi24GHz_C == 1)
                 {
-                    NtdErrorCodeFR.SequenceError(NTD_SEQ.Inspection_Wifi24GHz_UDPErrorRateRxC1, 0, 0, 0, text_max);
+                    NtdErrorCodeFR.SequenceError((int)NtdErrCode.EnumOrderFR.WIFI24GHZ_C1_UDP_ERROR_RATE_RX, 0, 0, 0, text_max);
                 }
                 else if (Wifi24GHz_C == 2)
                 {
-                    NtdErrorCodeFR.SequenceError(NTD_SEQ.Inspection_Wifi24GHz_UDPErrorRateRxC2, 0, 0, 0, text_max);
+                    NtdErrorCodeFR.SequenceError((int)NtdErrCode.EnumOrderFR.WIFI24GHZ_C2_UDP_ERROR_RATE_RX, 0, 0, 0, text_max);
                 }
                 else if (Wifi24GHz_C == 3)
                 {
-                    NtdErrorCodeFR.SequenceError(NTD_SEQ.Inspection_Wifi24GHz_UDPErrorRateRxC3, 0, 0, 0, text_max);
+                    NtdErrorCodeFR.SequenceError((int)NtdErrCode.EnumOrderFR.WIFI24GHZ_C3_UDP_ERROR_RATE_RX, 0, 0, 0, text_max);
                 }
             }
 

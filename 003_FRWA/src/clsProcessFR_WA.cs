@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using ZenneLin;
 using WeldaRa;
+using WeldaRa.NtdFR;
 
 namespace FR_WA
 {
