@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using ZenneLin;
 using WeldaRa;
+using FR_WA.Properties;
 
 namespace FR_WA
 {
@@ -155,6 +156,145 @@ namespace FR_WA
             this.txtInspection_RFU_RSSIRx_Thresh_Min.Text = this.setting.Inspection_RFU_RSSIRx_Thresh_Min.get(0d).ToString();
             this.txtInspection_RFU_RSSIRx_Thresh_Max.Text = this.setting.Inspection_RFU_RSSIRx_Thresh_Max.get(0d).ToString();
         }
+
+        /// <summary>
+        /// This checks what is on screen before a save. Every text box must parse as the type of
+        /// its setting field (ExpInt an int, ExpDouble a double, ExpString any text), the mic amp
+        /// gain and the two speaker volumes must lie inside their Define limits. The first bad
+        /// field is named in a message and false is returned.
+        /// </summary>
+        private bool ValidateParameter()
+        {
+            foreach (Control control in pnlParameter.Controls)
+            {
+                TextBox txt = control as TextBox;
+                if (txt == null)
+                    continue;
+                // Each text box is named "txt" + the name of the setting field it shows.
+                string name = txt.Name.Substring(3);
+                object value = typeof(SettingParameterFR_WA).GetField(name).GetValue(this.setting);
+                int intValue;
+                double number = 0;
+                bool valid = value is ExpInt ? int.TryParse(txt.Text, out intValue)
+                           : value is ExpDouble ? double.TryParse(txt.Text, out number)
+                           : true;
+                if (valid && txt == txtInspection_Result_CheckDUTConnection_AUDIOInitMicAmpGain)
+                    valid = number >= Define.AUDIO_INIT_MICAMPGAIN_MIN && number <= Define.AUDIO_INIT_MICAMPGAIN_MAX;
+                if (valid && (txt == txtInspection_Sound_CheckSpeakerOut_AUDIO_SetSoundVolume_left
+                              || txt == txtInspection_Sound_CheckSpeakerOut_AUDIO_SetSoundVolume_right))
+                    valid = number >= Define.AUDIO_SETSOUNDVOLUME_MIN && number <= Define.AUDIO_SETSOUNDVOLUME_MAX;
+                if (!valid)
+                {
+                    MessageBox.Show("Invalid value : " + name, "Parameter Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 入力された設定値を保持変数に代入する。SetParameter の逆で、同じ項目を同じ順に読む。
+        /// </summary>
+        private void ReadCurrentSettings()
+        {
+            this.setting.Inspection_Result_CheckDUTConnection_TESTER_GetVersionThresh.set(this.txtInspection_Result_CheckDUTConnection_TESTER_GetVersionThresh.Text);
+            this.setting.Inspection_Result_CheckDUTConnection_AUDIOInitMicSamplingType.set(this.cmbInspection_Result_CheckDUTConnection_AUDIOInitMicSamplingType.SelectedIndex);
+            this.setting.Inspection_Result_CheckDUTConnection_AUDIOInitMicSamplingRate.set(this.cmbInspection_Result_CheckDUTConnection_AUDIOInitMicSamplingRate.SelectedIndex);
+            read(this.txtInspection_Result_CheckDUTConnection_AUDIOInitMicAmpGain, this.setting.Inspection_Result_CheckDUTConnection_AUDIOInitMicAmpGain);
+            read(this.txtInspection_Sound_CheckMicStability_AUDIO_CheckMicStableTimeMin, this.setting.Inspection_Sound_CheckMicStability_AUDIO_CheckMicStableTimeMin);
+            read(this.txtInspection_Sound_CheckMicStability_AUDIO_CheckMicStableTimeMax, this.setting.Inspection_Sound_CheckMicStability_AUDIO_CheckMicStableTimeMax);
+            read(this.txtInspection_Sound_CheckMicStability_StabletimeThreshMax, this.setting.Inspection_Sound_CheckMicStability_StabletimeThreshMax);
+            read(this.txtInspection_Sound_CheckMicCalibration_InitialPGAGain_db, this.setting.Inspection_Sound_CheckMicCalibration_InitialPGAGain_db);
+            read(this.txtInspection_Sound_CheckMicCalibration_AmpTarget, this.setting.Inspection_Sound_CheckMicCalibration_AmpTarget);
+            read(this.txtInspection_Sound_CheckMicCalibration_AmpMargin, this.setting.Inspection_Sound_CheckMicCalibration_AmpMargin);
+            read(this.txtInspection_Sound_CheckMicCalibration_AmpClamp, this.setting.Inspection_Sound_CheckMicCalibration_AmpClamp);
+            read(this.txtInspection_Sound_CheckMicCalibration_CalibRetryMax_num, this.setting.Inspection_Sound_CheckMicCalibration_CalibRetryMax_num);
+            read(this.txtInspection_Sound_CheckMicCalibration_PGAGainMax_db, this.setting.Inspection_Sound_CheckMicCalibration_PGAGainMax_db);
+            read(this.txtInspection_Sound_CheckMicCalibration_PGAGainMin_db, this.setting.Inspection_Sound_CheckMicCalibration_PGAGainMin_db);
+            read(this.txtInspection_Sound_CheckMicCalibration_AUDIO_GetMicAmplitudePlotNum_num, this.setting.Inspection_Sound_CheckMicCalibration_AUDIO_GetMicAmplitudePlotNum_num);
+            read(this.txtInspection_Sound_CheckMicCalibration_AUDIO_GetMicAmplitudeMeasurementNum_num, this.setting.Inspection_Sound_CheckMicCalibration_AUDIO_GetMicAmplitudeMeasurementNum_num);
+            read(this.txtInspection_Sound_CheckMicSensitivity_16KHz_Step1SamplingAmpDataAverageMax, this.setting.Inspection_Sound_CheckMicSensitivity_16KHz_Step1SamplingAmpDataAverageMax);
+            read(this.txtInspection_Sound_CheckMicSensitivity_16KHz_Step1SamplingAmpDataAverageMin, this.setting.Inspection_Sound_CheckMicSensitivity_16KHz_Step1SamplingAmpDataAverageMin);
+            read(this.txtInspection_Sound_CheckMicSensitivity_16KHz_Step1SamplingAmpDataAverageDiffMax, this.setting.Inspection_Sound_CheckMicSensitivity_16KHz_Step1SamplingAmpDataAverageDiffMax);
+            read(this.txtInspection_Sound_CheckMicSensitivity_32KHz_Step1SamplingAmpDataAverageDiffMax, this.setting.Inspection_Sound_CheckMicSensitivity_32KHz_Step1SamplingAmpDataAverageDiffMax);
+            read(this.txtInspection_Sound_CheckMicSensitivity_16KHz_Step2SamplingAmpDataAverageMax, this.setting.Inspection_Sound_CheckMicSensitivity_16KHz_Step2SamplingAmpDataAverageMax);
+            read(this.txtInspection_Sound_CheckMicSensitivity_16KHz_Step2SamplingAmpDataAverageMin, this.setting.Inspection_Sound_CheckMicSensitivity_16KHz_Step2SamplingAmpDataAverageMin);
+            read(this.txtInspection_Sound_CheckMicSensitivity_16KHz_Step2SamplingAmpDataAverageDiffMax, this.setting.Inspection_Sound_CheckMicSensitivity_16KHz_Step2SamplingAmpDataAverageDiffMax);
+            read(this.txtInspection_Sound_CheckMicSensitivity_32KHz_Step2SamplingAmpDataAverageDiffMax, this.setting.Inspection_Sound_CheckMicSensitivity_32KHz_Step2SamplingAmpDataAverageDiffMax);
+            read(this.txtInspection_Sound_CheckMicSensitivity_AUDIO_GetMicAmplitudePlotNum_num, this.setting.Inspection_Sound_CheckMicSensitivity_AUDIO_GetMicAmplitudePlotNum_num);
+            read(this.txtInspection_Sound_CheckMicSensitivity_AUDIO_GetMicAmplitudeMeasurementNum_num, this.setting.Inspection_Sound_CheckMicSensitivity_AUDIO_GetMicAmplitudeMeasurementNum_num);
+            read(this.txtInspection_Sound_CheckSpeakerOut_AUDIO_SetSoundVolume_left, this.setting.Inspection_Sound_CheckSpeakerOut_AUDIO_SetSoundVolume_left);
+            read(this.txtInspection_Sound_CheckSpeakerOut_AUDIO_SetSoundVolume_right, this.setting.Inspection_Sound_CheckSpeakerOut_AUDIO_SetSoundVolume_right);
+            read(this.txtInspection_Sound_CheckSpeakerOut_PreInspectWaitTime_msec, this.setting.Inspection_Sound_CheckSpeakerOut_PreInspectWaitTime_msec);
+            read(this.txtInspection_Sound_CheckSpeakerOut_FFTDataSeprate_msec, this.setting.Inspection_Sound_CheckSpeakerOut_FFTDataSeprate_msec);
+            read(this.txtInspection_Sound_CheckSpeakerOut_FFTDataSeprate_num, this.setting.Inspection_Sound_CheckSpeakerOut_FFTDataSeprate_num);
+            read(this.txtInspection_Sound_CheckSpeakerOut_FFTTargetHz_Hz, this.setting.Inspection_Sound_CheckSpeakerOut_FFTTargetHz_Hz);
+            read(this.txtInspection_Sound_CheckSpeakerOut_FFTTargetSamplingNum_num, this.setting.Inspection_Sound_CheckSpeakerOut_FFTTargetSamplingNum_num);
+            read(this.txtInspection_Sound_CheckSpeakerOut_Step1InspectReferenceDb_db, this.setting.Inspection_Sound_CheckSpeakerOut_Step1InspectReferenceDb_db);
+            read(this.txtInspection_Sound_CheckSpeakerOut_Step1InspectThreshPermissibleRangeDb_db, this.setting.Inspection_Sound_CheckSpeakerOut_Step1InspectThreshPermissibleRangeDb_db);
+            read(this.txtInspection_Sound_CheckSpeakerOut_Step2InspectReferenceDb_db, this.setting.Inspection_Sound_CheckSpeakerOut_Step2InspectReferenceDb_db);
+            read(this.txtInspection_Sound_CheckSpeakerOut_Step2InspectThreshPermissibleRangeDb_db, this.setting.Inspection_Sound_CheckSpeakerOut_Step2InspectThreshPermissibleRangeDb_db);
+            this.setting.Inspection_Wifi24GHz_C1_Wifi24GHzConnect_ChannelIndex.set(this.cmbInspection_Wifi24GHz_C1_Wifi24GHzConnect_Channel.SelectedIndex);
+            this.setting.Inspection_Wifi24GHz_C2_Wifi24GHzConnect_ChannelIndex.set(this.cmbInspection_Wifi24GHz_C2_Wifi24GHzConnect_Channel.SelectedIndex);
+            this.setting.Inspection_Wifi24GHz_C3_Wifi24GHzConnect_ChannelIndex.set(this.cmbInspection_Wifi24GHz_C3_Wifi24GHzConnect_Channel.SelectedIndex);
+            this.setting.Inspection_Wifi24GHz_C1_Wifi24GHzConnect_RateIndex.set(this.cmbInspection_Wifi24GHz_C1_Wifi24GHzConnect_Rate.SelectedIndex);
+            this.setting.Inspection_Wifi24GHz_C2_Wifi24GHzConnect_RateIndex.set(this.cmbInspection_Wifi24GHz_C2_Wifi24GHzConnect_Rate.SelectedIndex);
+            this.setting.Inspection_Wifi24GHz_C3_Wifi24GHzConnect_RateIndex.set(this.cmbInspection_Wifi24GHz_C3_Wifi24GHzConnect_Rate.SelectedIndex);
+            read(this.txtInspection_Wifi24GHz_C1_UDPErrorRateRx_Packets_num, this.setting.Inspection_Wifi24GHz_C1_UDPErrorRateRx_Packets_num);
+            read(this.txtInspection_Wifi24GHz_C1_UDPErrorRateRx_Thresh_Min, this.setting.Inspection_Wifi24GHz_C1_UDPErrorRateRx_Thresh_Min);
+            read(this.txtInspection_Wifi24GHz_C1_UDPErrorRateRx_Thresh_Max, this.setting.Inspection_Wifi24GHz_C1_UDPErrorRateRx_Thresh_Max);
+            read(this.txtInspection_Wifi24GHz_C1_RSSIRx_Thresh_Min, this.setting.Inspection_Wifi24GHz_C1_RSSIRx_Thresh_Min);
+            read(this.txtInspection_Wifi24GHz_C1_RSSIRx_Thresh_Max, this.setting.Inspection_Wifi24GHz_C1_RSSIRx_Thresh_Max);
+            read(this.txtInspection_Wifi24GHz_C1_UDPErrorRateTx_Packets_num, this.setting.Inspection_Wifi24GHz_C1_UDPErrorRateTx_Packets_num);
+            read(this.txtInspection_Wifi24GHz_C1_UDPErrorRateTx_Thresh_Min, this.setting.Inspection_Wifi24GHz_C1_UDPErrorRateTx_Thresh_Min);
+            read(this.txtInspection_Wifi24GHz_C1_UDPErrorRateTx_Thresh_Max, this.setting.Inspection_Wifi24GHz_C1_UDPErrorRateTx_Thresh_Max);
+            read(this.txtInspection_Wifi24GHz_C1_RSSITx_Thresh_Min, this.setting.Inspection_Wifi24GHz_C1_RSSITx_Thresh_Min);
+            read(this.txtInspection_Wifi24GHz_C1_RSSITx_Thresh_Max, this.setting.Inspection_Wifi24GHz_C1_RSSITx_Thresh_Max);
+            read(this.txtInspection_Wifi24GHz_C1_RSSITx_InspectRetry_num, this.setting.Inspection_Wifi24GHz_C1_RSSITx_InspectRetry_num);
+            read(this.txtInspection_Wifi24GHz_C2_UDPErrorRateRx_Packets_num, this.setting.Inspection_Wifi24GHz_C2_UDPErrorRateRx_Packets_num);
+            read(this.txtInspection_Wifi24GHz_C2_UDPErrorRateRx_Thresh_Min, this.setting.Inspection_Wifi24GHz_C2_UDPErrorRateRx_Thresh_Min);
+            read(this.txtInspection_Wifi24GHz_C2_UDPErrorRateRx_Thresh_Max, this.setting.Inspection_Wifi24GHz_C2_UDPErrorRateRx_Thresh_Max);
+            read(this.txtInspection_Wifi24GHz_C2_RSSIRx_Thresh_Min, this.setting.Inspection_Wifi24GHz_C2_RSSIRx_Thresh_Min);
+            read(this.txtInspection_Wifi24GHz_C2_RSSIRx_Thresh_Max, this.setting.Inspection_Wifi24GHz_C2_RSSIRx_Thresh_Max);
+            read(this.txtInspection_Wifi24GHz_C2_UDPErrorRateTx_Packets_num, this.setting.Inspection_Wifi24GHz_C2_UDPErrorRateTx_Packets_num);
+            read(this.txtInspection_Wifi24GHz_C2_UDPErrorRateTx_Thresh_Min, this.setting.Inspection_Wifi24GHz_C2_UDPErrorRateTx_Thresh_Min);
+            read(this.txtInspection_Wifi24GHz_C2_UDPErrorRateTx_Thresh_Max, this.setting.Inspection_Wifi24GHz_C2_UDPErrorRateTx_Thresh_Max);
+            read(this.txtInspection_Wifi24GHz_C2_RSSITx_Thresh_Min, this.setting.Inspection_Wifi24GHz_C2_RSSITx_Thresh_Min);
+            read(this.txtInspection_Wifi24GHz_C2_RSSITx_Thresh_Max, this.setting.Inspection_Wifi24GHz_C2_RSSITx_Thresh_Max);
+            read(this.txtInspection_Wifi24GHz_C2_RSSITx_InspectRetry_num, this.setting.Inspection_Wifi24GHz_C2_RSSITx_InspectRetry_num);
+            read(this.txtInspection_Wifi24GHz_C3_UDPErrorRateRx_Packets_num, this.setting.Inspection_Wifi24GHz_C3_UDPErrorRateRx_Packets_num);
+            read(this.txtInspection_Wifi24GHz_C3_UDPErrorRateRx_Thresh_Min, this.setting.Inspection_Wifi24GHz_C3_UDPErrorRateRx_Thresh_Min);
+            read(this.txtInspection_Wifi24GHz_C3_UDPErrorRateRx_Thresh_Max, this.setting.Inspection_Wifi24GHz_C3_UDPErrorRateRx_Thresh_Max);
+            read(this.txtInspection_Wifi24GHz_C3_RSSIRx_Thresh_Min, this.setting.Inspection_Wifi24GHz_C3_RSSIRx_Thresh_Min);
+            read(this.txtInspection_Wifi24GHz_C3_RSSIRx_Thresh_Max, this.setting.Inspection_Wifi24GHz_C3_RSSIRx_Thresh_Max);
+            read(this.txtInspection_Wifi24GHz_C3_UDPErrorRateTx_Packets_num, this.setting.Inspection_Wifi24GHz_C3_UDPErrorRateTx_Packets_num);
+            read(this.txtInspection_Wifi24GHz_C3_UDPErrorRateTx_Thresh_Min, this.setting.Inspection_Wifi24GHz_C3_UDPErrorRateTx_Thresh_Min);
+            read(this.txtInspection_Wifi24GHz_C3_UDPErrorRateTx_Thresh_Max, this.setting.Inspection_Wifi24GHz_C3_UDPErrorRateTx_Thresh_Max);
+            read(this.txtInspection_Wifi24GHz_C3_RSSITx_Thresh_Min, this.setting.Inspection_Wifi24GHz_C3_RSSITx_Thresh_Min);
+            read(this.txtInspection_Wifi24GHz_C3_RSSITx_Thresh_Max, this.setting.Inspection_Wifi24GHz_C3_RSSITx_Thresh_Max);
+            read(this.txtInspection_Wifi24GHz_C3_RSSITx_InspectRetry_num, this.setting.Inspection_Wifi24GHz_C3_RSSITx_InspectRetry_num);
+            read(this.txtInspection_RFU_RSSIRx_InspectRetry_num, this.setting.Inspection_RFU_RSSIRx_InspectRetry_num);
+            read(this.txtInspection_RFU_RSSIRx_Thresh_Min, this.setting.Inspection_RFU_RSSIRx_Thresh_Min);
+            read(this.txtInspection_RFU_RSSIRx_Thresh_Max, this.setting.Inspection_RFU_RSSIRx_Thresh_Max);
+        }
+
+        /// <summary>
+        /// A text that does not parse leaves the value as it was; ValidateParameter names it when
+        /// saving.
+        /// </summary>
+        private static void read(TextBox txt, ExpInt value)
+        {
+            int number;
+            if (int.TryParse(txt.Text, out number))
+                value.set(number);
+        }
+
+        private static void read(TextBox txt, ExpDouble value)
+        {
+            double number;
+            if (double.TryParse(txt.Text, out number))
+                value.set(number);
+        }
         #endregion
 
         #region ===== UI操作（画面アクション） =====
@@ -252,6 +392,52 @@ namespace FR_WA
             this.Text = (setting as SettingBaseTmp).getFormTitle();
             this.lblFileName.Text = (setting as SettingBaseTmp).fileName;
             MessageBox.Show("File Saved", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        /// <summary>
+        /// This asks for a file name. It offers the current name, the parameter file extension and
+        /// the next free name in the settings folder as a suggestion. It returns true and replaces
+        /// setting.fileName only when the dialog ends with Yes; otherwise fileName is left
+        /// unchanged.
+        /// </summary>
+        private bool confirmNewFileName()
+        {
+            bool bRet = false;
+            WeldaRa.FormInputFileName dlg = new WeldaRa.FormInputFileName(
+                this.setting.fileName
+                , Program.clsMngApp.extensionParam
+                , Program.clsMngApp.application.getNextFileName(Program.clsMngApp.settingGroupFilesDir, Program.clsMngApp.extensionParam, "")
+                , true);
+            dlg.Icon = Resources.FR_WA;
+
+            if (dlg.ShowDialog() == DialogResult.Yes)
+            {
+                bRet = true;
+                this.setting.fileName = dlg.NewFileName;
+            }
+            dlg.Dispose();
+
+            return bRet;
+        }
+
+        /// <summary>
+        /// Overwrite skips the name dialog and writes to the current fileName after a Yes/No
+        /// confirmation. This button is disabled when no name is loaded.
+        /// </summary>
+        private void btnOverWriteFile_Click(object sender, EventArgs e)
+        {
+            if (!ValidateParameter())
+                return;
+
+            DialogResult result = MessageBox.Show("Update File? : " + this.setting.fileName,
+                                                "Update File",
+                                                MessageBoxButtons.YesNo,
+                                                MessageBoxIcon.Question);
+            if (result == DialogResult.Yes)
+            {
+                SaveFile();
+                this.Close();
+            }
         }
         #endregion
     }
