@@ -144,7 +144,9 @@ namespace FR_WA.Tests
                 {
                     click(form, "btnOverWriteFile");
                 }
-                Assert.Equal(mode == "LINE", read<SettingSequenceFR_WA>(mode + ".seq").Sequence.Inspection_Sound_CheckMicCalibration);
+                SettingSequenceFR_WA saved = read<SettingSequenceFR_WA>(mode + ".seq");
+                Assert.Equal(mode, saved.testMode.get());
+                Assert.Equal(mode == "LINE", saved.Sequence.Inspection_Sound_CheckMicCalibration);
             }
         }
     }
