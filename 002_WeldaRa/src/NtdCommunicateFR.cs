@@ -44,6 +44,37 @@ namespace WeldaRa.NtdFR
 		}
 
 		/// <summary>
+		/// F2USB のレジスタコマンド (レスポンスは FR と同じ形)
+		/// </summary>
+		public CommunicationResultF2USB SendCommandToF2UsbWithRetry(F2USBCommand command)
+		{
+			return SendCommandWithRetry(command);
+		}
+
+		/// <summary>
+		/// 受信試験の開始コマンド: レスポンスを待たずに送り、送ったフレームを返す。
+		/// レスポンスは試験の終わりに GetReceivedAsciiData で受け取る。
+		/// </summary>
+		public string SendCommandForRxTest(F2USBCommand command, int loopWait, int callbackTimeOut)
+		{
+			ClearReceivedData();
+			if ((comLogMode & RalroRia.ComLogModeOther) == RalroRia.ComLogModeOther)
+			{
+				Logger.WriteWithDateTime("<< " + command.CommandName + " >>" + Environment.NewLine);
+			}
+			writeFrame(command.CommandString);
+			return command.CommandString;
+		}
+
+		/// <summary>
+		/// callbackTimeOut までに受け取った1フレーム (無ければ "")
+		/// </summary>
+		public string GetReceivedAsciiData(int loopWait, int callbackTimeOut)
+		{
+			return readFrame(loopWait, callbackTimeOut, callbackTimeOut);
+		}
+
+		/// <summary>
 		/// 成功するか、リトライしない設定で FAIL が返るまで retryLimit 回まで送る
 		/// </summary>
 		public CommunicationResultF2USB SendCommandWithRetry(F2USBCommand command, int loopWait, int callbackTimeOut, int receiveTimeOut, int retryLimit)

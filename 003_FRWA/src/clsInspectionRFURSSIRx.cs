@@ -3,7 +3,6 @@ using ZenneLin;
 using System.Configuration;
 using WeldaRa;
 using WeldaRa.NtdFR;
-using WeldaRa.ResultDataParameters;
 using System.Windows.Forms;
 
 namespace FR_WA
@@ -63,31 +62,31 @@ namespace FR_WA
             #endregion
 
             #region 初期値入力チェック
-            // Every stage below runs only while the result is still Pass, so the first failure
-            // skips all later stages, including WTR_CLOSE.
-            if (sequenceResult == ResultType.Pass)
+            // Every stage below runs only while the result is still kResult_OK, so the first failure
+            // skips all later stages, including MP_End.
+            if (sequenceResult == ResultType.kResult_OK)
             {
                 if (clsApController == null)
                 {
                     Logger.WriteWithDateTime("[ERROR] clsApController == null" + Environment.NewLine);
-                    sequenceResult = ResultType.NotComplete;
+                    sequenceResult = ResultType.kResult_FUNCERR;
                     return false;
                 }
             }
             #endregion
 
             #region RF2011クライアントからのAPへの接続
-            if (sequenceResult == ResultType.Pass)
+            if (sequenceResult == ResultType.kResult_OK)
             {
                 // SSID The Ap name connected.
                 clsApController.setSsidName(Program.clsMngApp.application.AP_SSID.get());
 
-                // No return here; setting NotComplete is enough to skip every later stage.
+                // No return here; setting kResult_FUNCERR is enough to skip every later stage.
                 if (!clsApController.isConnected())
                 {
 
                     var ErrorMessage = "[ERROR] Can not connected ap.";
-                    sequenceResult = ResultType.NotComplete;
+                    sequenceResult = ResultType.kResult_FUNCERR;
                     NtdErrorCodeFR.SequenceError(50,
                     (UInt16)0,
                     0,
@@ -103,7 +102,7 @@ namespace FR_WA
             #endregion
 
             #region APのチャネル・レート設定
-            if (sequenceResult == ResultType.Pass)
+            if (sequenceResult == ResultType.kResult_OK)
             {
                 // Only one rate index is set, wrapped in a one-element array.
                 clsApController.IndividualSetting(connectChannel, new int[] { connectRateIndex });
@@ -112,32 +111,31 @@ namespace FR_WA
             #endregion
 
             #region WTR RF_CS open
-            if (sequenceResult == ResultType.Pass)
+            if (sequenceResult == ResultType.kResult_OK)
             {
-                // The RF_CS_OPEN command takes no argument, so an empty string is passed.
+                // The MP_Init command takes no argument, so an empty string is passed.
                 F2USBCommand command = new F2USBCommand(
-                RalroRia.EnumFRCommand.RF_CS_OPEN,
+                RalroRia.EnumFRCommand.MP_Init,
                 "");
 
                 CommunicationResultF2USB result = comFR.SendCommandWithRetry(command);
 
                 if (result.totalResult != true)
                 {
-                    // If the status code is OK but the overall result is false, the device
-                    // answered but the answer was not accepted, so the step is Fail. Any other
-                    // status is a communication failure and gives NotComplete. The same rule is
-                    // used at every command below.
-                    sequenceResult = result.RSC == RalroRia.EnumResultStatusCode.OK ? ResultType.Fail : ResultType.NotComplete;
+                    // If the status code is FAIL, the device answered that the command failed,
+                    // so the step is kResult_NG. Any other status is a communication failure and
+                    // gives kResult_FUNCERR. The same rule is used at every command below.
+                    sequenceResult = result.RSC == RalroRia.EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
 
-                    // For an OK status the error record carries 9 and the response length;
+                    // For a FAIL status the error record carries 9 and the response length;
                     // otherwise both are 0. The second argument numbers the stage: 0 connect, 1
-                    // RF_CS open, 2 set address, 3 WTR open, 4 RSSIRx, 5 threshold, 6 WTR close.
+                    // MP_Init, 2 MP_SetSSID, 3 MP_SetChannel, 4 MP_StartActiveScan, 5 threshold, 6 MP_End.
                     NtdErrorCodeFR.SequenceError(50,
                     (UInt16)1,
-                    result.RSC == RalroRia.EnumResultStatusCode.OK ?
+                    result.RSC == RalroRia.EnumResultStatusCode.FAIL ?
                         (Int16)9 :
                         (Int16)0,
-                    result.RSC == RalroRia.EnumResultStatusCode.OK ?
+                    result.RSC == RalroRia.EnumResultStatusCode.FAIL ?
                         (Int32)result.responseArgument.Length :
                         (Int32)0,
                     "RSC = " + result.RSC);
@@ -146,27 +144,27 @@ namespace FR_WA
             #endregion
 
             #region セットアドレス
-            if (sequenceResult == ResultType.Pass)
+            if (sequenceResult == ResultType.kResult_OK)
             {
-                // The AP SSID is the value sent as the SET_ADDRESS argument.
+                // The AP SSID is the value sent as the MP_SetSSID argument.
                 var adress = Program.clsMngApp.application.AP_SSID.get();
 
                 F2USBCommand command = new F2USBCommand(
-                RalroRia.EnumFRCommand.SET_ADDRESS,
+                RalroRia.EnumFRCommand.MP_SetSSID,
                 adress);
 
                 CommunicationResultF2USB result = comFR.SendCommandWithRetry(command);
 
                 if (result.totalResult != true)
                 {
-                    sequenceResult = result.RSC == RalroRia.EnumResultStatusCode.OK ? ResultType.Fail : ResultType.NotComplete;
+                    sequenceResult = result.RSC == RalroRia.EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
 
                     NtdErrorCodeFR.SequenceError(50,
                     (UInt16)2,
-                    result.RSC == RalroRia.EnumResultStatusCode.OK ?
+                    result.RSC == RalroRia.EnumResultStatusCode.FAIL ?
                         (Int16)9 :
                         (Int16)0,
-                    result.RSC == RalroRia.EnumResultStatusCode.OK ?
+                    result.RSC == RalroRia.EnumResultStatusCode.FAIL ?
                         (Int32)result.responseArgument.Length :
                         (Int32)0,
                     "RSC = " + result.RSC);
@@ -175,7 +173,7 @@ namespace FR_WA
             #endregion
 
             #region WTR Open
-            if (sequenceResult == ResultType.Pass)
+            if (sequenceResult == ResultType.kResult_OK)
             {
 
                 // The channel is sent as uppercase hex without padding. For example, 36 becomes
@@ -183,21 +181,21 @@ namespace FR_WA
                 string hexadecimalChannel = String.Format("{0,0:X}", connectChannel);
                 // チャネル設定
                 F2USBCommand command = new F2USBCommand(
-                RalroRia.EnumFRCommand.WTR_OPEN,
+                RalroRia.EnumFRCommand.MP_SetChannel,
                 hexadecimalChannel);
 
                 CommunicationResultF2USB result = comFR.SendCommandWithRetry(command);
 
                 if (result.totalResult != true)
                 {
-                    sequenceResult = result.RSC == RalroRia.EnumResultStatusCode.OK ? ResultType.Fail : ResultType.NotComplete;
+                    sequenceResult = result.RSC == RalroRia.EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
 
                     NtdErrorCodeFR.SequenceError(50,
                     (UInt16)3,
-                    result.RSC == RalroRia.EnumResultStatusCode.OK ?
+                    result.RSC == RalroRia.EnumResultStatusCode.FAIL ?
                         (Int16)9 :
                         (Int16)0,
-                    result.RSC == RalroRia.EnumResultStatusCode.OK ?
+                    result.RSC == RalroRia.EnumResultStatusCode.FAIL ?
                         (Int32)result.responseArgument.Length :
                         (Int32)0,
                     "RSC = " + result.RSC);
@@ -208,7 +206,7 @@ namespace FR_WA
             #region RSSIRx測定
             string RFU_RSSIRx_dB = "";
             bool RSSIRxOKFlag = false;
-            if (sequenceResult == ResultType.Pass)
+            if (sequenceResult == ResultType.kResult_OK)
             {
                 // The loop runs InspectRetry_num + 1 times, so 0 gives a single measurement and a
                 // negative value gives none. It stops early at the first reading inside the
@@ -220,7 +218,7 @@ namespace FR_WA
                     var CallBackTimeOut = Convert.ToInt32(ConfigurationSettings.AppSettings["MP_StartActiveScan_WAIT_RECEIVED_FROM_CTR"]);
 
                     F2USBCommand command = new F2USBCommand(
-                    RalroRia.EnumFRCommand.RF_RSSIRX,
+                    RalroRia.EnumFRCommand.MP_StartActiveScan,
                     "");
 
                     // Unlike the other commands, this one passes explicit loop wait, callback
@@ -229,14 +227,14 @@ namespace FR_WA
 
                     if (result.totalResult != true)
                     {
-                        sequenceResult = result.RSC == RalroRia.EnumResultStatusCode.OK ? ResultType.Fail : ResultType.NotComplete;
+                        sequenceResult = result.RSC == RalroRia.EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
 
                         NtdErrorCodeFR.SequenceError(50,
                         (UInt16)4,
-                        result.RSC == RalroRia.EnumResultStatusCode.OK ?
+                        result.RSC == RalroRia.EnumResultStatusCode.FAIL ?
                             (Int16)9 :
                             (Int16)0,
-                        result.RSC == RalroRia.EnumResultStatusCode.OK ?
+                        result.RSC == RalroRia.EnumResultStatusCode.FAIL ?
                             (Int32)result.responseArgument.Length :
                             (Int32)0,
                         "RSC = " + result.RSC);
@@ -257,13 +255,13 @@ namespace FR_WA
                             // For example, a reading of -70 with a minimum of -65 gives -5.
                             var dffValue = (RFU_RSSIRx_dB_Value - RFU_RSSIRx_Thresh_Min);
                             var MessageText = "[NG] RSSI min threshold over. Diff with threshold min = " + dffValue;
-                            sequenceResult = ResultType.Fail;
+                            sequenceResult = ResultType.kResult_NG;
                             NtdErrorCodeFR.SequenceError(50,
                             (UInt16)5,
-                            result.RSC == RalroRia.EnumResultStatusCode.OK ?
+                            result.RSC == RalroRia.EnumResultStatusCode.FAIL ?
                                 (Int16)9 :
                                 (Int16)0,
-                            result.RSC == RalroRia.EnumResultStatusCode.OK ?
+                            result.RSC == RalroRia.EnumResultStatusCode.FAIL ?
                                 (Int32)result.responseArgument.Length :
                                 (Int32)0,
                             "RSC = " + result.RSC);
@@ -277,13 +275,13 @@ namespace FR_WA
                             // example, a reading of -40 with a maximum of -45 gives -5.
                             var dffValue = (RFU_RSSIRx_Thresh_Max - RFU_RSSIRx_dB_Value);
                             var MessageText = "[NG] RSSI max threshold over. Diff with threshold max = " + dffValue;
-                            sequenceResult = ResultType.Fail;
+                            sequenceResult = ResultType.kResult_NG;
                             NtdErrorCodeFR.SequenceError(50,
                             (UInt16)5,
-                            result.RSC == RalroRia.EnumResultStatusCode.OK ?
+                            result.RSC == RalroRia.EnumResultStatusCode.FAIL ?
                                 (Int16)9 :
                                 (Int16)0,
-                            result.RSC == RalroRia.EnumResultStatusCode.OK ?
+                            result.RSC == RalroRia.EnumResultStatusCode.FAIL ?
                                 (Int32)result.responseArgument.Length :
                                 (Int32)0,
                             "RSC = " + result.RSC);
@@ -312,25 +310,25 @@ namespace FR_WA
             #endregion
 
             #region WTRの終了
-            // WTR_CLOSE is sent only if everything before it passed.
-            if (sequenceResult == ResultType.Pass)
+            // MP_End is sent only if everything before it passed.
+            if (sequenceResult == ResultType.kResult_OK)
             {
                 F2USBCommand command2 = new F2USBCommand(
-                RalroRia.EnumFRCommand.WTR_CLOSE,
+                RalroRia.EnumFRCommand.MP_End,
                 "");
 
                 CommunicationResultF2USB result = comFR.SendCommandWithRetry(command2);
 
                 if (result.totalResult != true)
                 {
-                    sequenceResult = result.RSC == RalroRia.EnumResultStatusCode.OK ? ResultType.Fail : ResultType.NotComplete;
+                    sequenceResult = result.RSC == RalroRia.EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
 
                     NtdErrorCodeFR.SequenceError(50,
                     (UInt16)6,
-                    result.RSC == RalroRia.EnumResultStatusCode.OK ?
+                    result.RSC == RalroRia.EnumResultStatusCode.FAIL ?
                         (Int16)9 :
                         (Int16)0,
-                    result.RSC == RalroRia.EnumResultStatusCode.OK ?
+                    result.RSC == RalroRia.EnumResultStatusCode.FAIL ?
                         (Int32)result.responseArgument.Length :
                         (Int32)0,
                     "RSC = " + result.RSC);

@@ -2,11 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.Threading;
 using System.Configuration;
-using MioUtility;
 using WeldaRa;
-using MioProcess;
 using WeldaRa.NtdFR;
-using WeldaRa.RalroRia;
+using static WeldaRa.RalroRia;
 
 namespace FR_WA
 {
@@ -39,7 +37,7 @@ namespace FR_WA
             {
                 return false;
             }
-            if (sequenceResult == ResultType.OK)
+            if (sequenceResult == ResultType.kResult_OK)
             {
                 // The checks in this block run only when the step starts OK. A step entered
                 // already failed skips them, yet still reaches the config reads and the RSSI
@@ -47,14 +45,14 @@ namespace FR_WA
                 if (ntdUDP == null) 
                 { 
                     Logger.WriteWithDateTime("[ERROR] ntdUDP == null" + Environment.NewLine);
-                    sequenceResult = ResultType.NG;
+                    sequenceResult = ResultType.kResult_FUNCERR;
                     return false;
                 }
 
                 if (inspectProperty.isSuccessATH_Connect == false) 
                 { 
                     Logger.WriteWithDateTime("[ERROR] isSuccessATH_Connect == false" + Environment.NewLine);
-                    sequenceResult = ResultType.NG;
+                    sequenceResult = ResultType.kResult_FUNCERR;
                     return false;
                 }
                 // Zero packets would make the loss rate meaningless, so it is rejected before any
@@ -62,13 +60,13 @@ namespace FR_WA
                 if (UDPErrorRateRx_Packets_num == 0) 
                 { 
                     Logger.WriteWithDateTime("[ERROR] UDPErrorRateRx_Packets_num == 0" + Environment.NewLine);
-                    sequenceResult = ResultType.NG;
+                    sequenceResult = ResultType.kResult_FUNCERR;
                     return false;
                 }
                 if (connectChannel == 0) 
                 { 
                     Logger.WriteWithDateTime("[ERROR] connectChannel == 0" + Environment.NewLine);
-                    sequenceResult = ResultType.NG;
+                    sequenceResult = ResultType.kResult_FUNCERR;
                     return false;
                 }
             }
@@ -80,20 +78,20 @@ namespace FR_WA
             // this runs before the OK check, so the step aborts even on an earlier failure.
             loopTimeout = int.Parse(ReadConfig("START_RX_TIME_OUT"));
 
-            if (sequenceResult == ResultType.OK)
+            if (sequenceResult == ResultType.kResult_OK)
             {
                 // "X2" pads to at least two hex digits but never truncates. A timeout of 256 or
                 // more produces three digits.
                 string commandArgument = loopTimeout.ToString("X2");
-                F2USBCommand command = new F2USBCommand(EnumFRCommand.StartRxTest, commandArgument);
+                F2USBCommand command = new F2USBCommand(EnumFRCommand.ATH_SetRxTimeOut, commandArgument);
                 CommunicationResultF2USB result = comFR.SendCommandWithRetry(command);
                 if (result.totalResult == false)
                 {
-                    // Each failure path below keeps the same mapping. A BadCommand reply becomes
-                    // Undefine, and any other failure becomes NG. With BadCommand, code 9 and the
+                    // Each failure path below keeps the same mapping. A FAIL reply becomes
+                    // kResult_NG, and any other failure becomes kResult_FUNCERR. With FAIL, code 9 and the
                     // length of the response argument are passed to SequenceError; otherwise both
                     // are 0.
-                    sequenceResult = result.RSC == EnumResultStatusCode.BadCommand ? ResultType.Undefine : ResultType.NG;
+                    sequenceResult = result.RSC == EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
 
                     // Wifi24GHz_C selects the error group (22, 32 or 42) and the C1–C3 result
                     // slots. Any other value records the failure in sequenceResult but logs no
@@ -103,8 +101,8 @@ namespace FR_WA
                         NtdErrorCodeFR.SequenceError(
                             22,
                             0,
-                            result.RSC == EnumResultStatusCode.BadCommand ? 9 : 0,
-                            result.RSC == EnumResultStatusCode.BadCommand ? result.responseArgument.Length : 0,
+                            result.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                            result.RSC == EnumResultStatusCode.FAIL ? result.responseArgument.Length : 0,
                             "RSC = " + result.RSC);
                     }
                     else if (Wifi24GHz_C == 2)
@@ -112,8 +110,8 @@ namespace FR_WA
                         NtdErrorCodeFR.SequenceError(
                             32,
                             0,
-                            result.RSC == EnumResultStatusCode.BadCommand ? 9 : 0,
-                            result.RSC == EnumResultStatusCode.BadCommand ? result.responseArgument.Length : 0,
+                            result.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                            result.RSC == EnumResultStatusCode.FAIL ? result.responseArgument.Length : 0,
                             "RSC = " + result.RSC);
                     }
                     else if (Wifi24GHz_C == 3)
@@ -121,8 +119,8 @@ namespace FR_WA
                         NtdErrorCodeFR.SequenceError(
                             42,
                             0,
-                            result.RSC == EnumResultStatusCode.BadCommand ? 9 : 0,
-                            result.RSC == EnumResultStatusCode.BadCommand ? result.responseArgument.Length : 0,
+                            result.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                            result.RSC == EnumResultStatusCode.FAIL ? result.responseArgument.Length : 0,
                             "RSC = " + result.RSC);
                     }
                 }
@@ -141,19 +139,19 @@ namespace FR_WA
             // throws even when an earlier step has already failed.
             packetLength = int.Parse(packetLengthString, System.Globalization.NumberStyles.HexNumber);
 
-            if (sequenceResult == ResultType.OK)
+            if (sequenceResult == ResultType.kResult_OK)
             {
                 // The retry count is inclusive, so InspectRetry_num = 2 gives three attempts.
                 for (int retry = 0; retry <= InspectRetry_num; retry++)
                 {
                     Logger.WriteWithDateTime("Rx Test #" + retry.ToString() + "/" + InspectRetry_num.ToString() + Environment.NewLine);
-                    F2USBCommand txPacketCommand = new F2USBCommand(EnumFRCommand.StartTxTest, "");
+                    F2USBCommand txPacketCommand = new F2USBCommand(EnumFRCommand.ATH_StartRxTest, "");
                     string commandString = comFR.SendCommandForRxTest(txPacketCommand, inspectProperty.COMMAND_LOOP_WAIT, inspectProperty.CALLBACK_TIME_OUT);
                     int waitDuration = int.Parse(ConfigurationSettings.AppSettings["ATH_STARTRXTEST_WAIT_TIME"]);
                     Thread.Sleep(waitDuration);
                     Logger.WriteWithDateTime("CTR Rx Packet Num     = " + UDPErrorRateRx_Packets_num + Environment.NewLine);
                     Logger.WriteWithDateTime("CTR Rx Packet Length  = " + packetLength + Environment.NewLine);
-                    // The unit is already in receive mode here. The StartTxTest command and the
+                    // The unit is already in receive mode here. The ATH_StartRxTest command and the
                     // fixed settle time above must come before the UDP burst, or packets sent too
                     // early are counted as lost.
                     ntdUDP.StartTx(UDPErrorRateRx_Packets_num, packetLength);
@@ -201,14 +199,14 @@ namespace FR_WA
 
                     if (resultS1.totalResult == false)
                     {
-                        sequenceResult = resultS1.RSC == EnumResultStatusCode.BadCommand ? ResultType.Undefine : ResultType.NG;
+                        sequenceResult = resultS1.RSC == EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
                         if (Wifi24GHz_C == 1)
                         {
                             NtdErrorCodeFR.SequenceError(
                                 22,
                                 1,
-                                resultS1.RSC == EnumResultStatusCode.BadCommand ? 9 : 0,
-                                resultS1.RSC == EnumResultStatusCode.BadCommand ? resultS1.responseArgument.Length : 0,
+                                resultS1.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                                resultS1.RSC == EnumResultStatusCode.FAIL ? resultS1.responseArgument.Length : 0,
                                 "RSC = " + resultS1.RSC);
                         }
                         else if (Wifi24GHz_C == 2)
@@ -216,8 +214,8 @@ namespace FR_WA
                             NtdErrorCodeFR.SequenceError(
                                 32,
                                 1,
-                                resultS1.RSC == EnumResultStatusCode.BadCommand ? 9 : 0,
-                                resultS1.RSC == EnumResultStatusCode.BadCommand ? resultS1.responseArgument.Length : 0,
+                                resultS1.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                                resultS1.RSC == EnumResultStatusCode.FAIL ? resultS1.responseArgument.Length : 0,
                                 "RSC = " + resultS1.RSC);
                         }
                         else if (Wifi24GHz_C == 3)
@@ -225,8 +223,8 @@ namespace FR_WA
                             NtdErrorCodeFR.SequenceError(
                                 42,
                                 1,
-                                resultS1.RSC == EnumResultStatusCode.BadCommand ? 9 : 0,
-                                resultS1.RSC == EnumResultStatusCode.BadCommand ? resultS1.responseArgument.Length : 0,
+                                resultS1.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                                resultS1.RSC == EnumResultStatusCode.FAIL ? resultS1.responseArgument.Length : 0,
                                 "RSC = " + resultS1.RSC);
                         }
                     }
@@ -284,9 +282,9 @@ namespace FR_WA
                             }
                         }
                     }
-                    // Undefine ends the retries just as OK does. Only NG repeats the whole receive
+                    // kResult_NG ends the retries just as OK does. Only kResult_FUNCERR repeats the whole receive
                     // test, up to InspectRetry_num + 1 attempts in all.
-                    if (sequenceResult == ResultType.OK || sequenceResult == ResultType.Undefine)
+                    if (sequenceResult == ResultType.kResult_OK || sequenceResult == ResultType.kResult_NG)
                     {
                         break;
                     }
@@ -299,20 +297,20 @@ namespace FR_WA
 
             string responseArgumentRssi = "";
             Logger.WriteWithDateTime("Get CTR RSSI Value after CTR TestRx." + Environment.NewLine);
-            F2USBCommand writePacketCommand1 = new F2USBCommand(EnumFRCommand.GetRxTestResult, "");
+            F2USBCommand writePacketCommand1 = new F2USBCommand(EnumFRCommand.ATH_GetRSSI, "");
             CommunicationResultF2USB result1 = comFR.SendCommandWithRetry(writePacketCommand1);
             // The RSSI read is not guarded by sequenceResult. It runs even after a failed receive
             // test, and a failure here overwrites the earlier result.
             if (result1.totalResult == false)
             {
-                sequenceResult = result1.RSC == EnumResultStatusCode.BadCommand ? ResultType.Undefine : ResultType.NG;
+                sequenceResult = result1.RSC == EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
                 if (Wifi24GHz_C == 1)
                 {
                     NtdErrorCodeFR.SequenceError(
                         22,
                         2,
-                        result1.RSC == EnumResultStatusCode.BadCommand ? 9 : 0,
-                        result1.RSC == EnumResultStatusCode.BadCommand ? result1.responseArgument.Length : 0,
+                        result1.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                        result1.RSC == EnumResultStatusCode.FAIL ? result1.responseArgument.Length : 0,
                         "RSC = " + result1.RSC);
                 }
                 else if (Wifi24GHz_C == 2)
@@ -320,8 +318,8 @@ namespace FR_WA
                     NtdErrorCodeFR.SequenceError(
                         32,
                         2,
-                        result1.RSC == EnumResultStatusCode.BadCommand ? 9 : 0,
-                        result1.RSC == EnumResultStatusCode.BadCommand ? result1.responseArgument.Length : 0,
+                        result1.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                        result1.RSC == EnumResultStatusCode.FAIL ? result1.responseArgument.Length : 0,
                         "RSC = " + result1.RSC);
                 }
                 else if (Wifi24GHz_C == 3)
@@ -329,8 +327,8 @@ namespace FR_WA
                     NtdErrorCodeFR.SequenceError(
                         42,
                         2,
-                        result1.RSC == EnumResultStatusCode.BadCommand ? 9 : 0,
-                        result1.RSC == EnumResultStatusCode.BadCommand ? result1.responseArgument.Length : 0,
+                        result1.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                        result1.RSC == EnumResultStatusCode.FAIL ? result1.responseArgument.Length : 0,
                         "RSC = " + result1.RSC);
                 }
             }
@@ -344,11 +342,11 @@ namespace FR_WA
             string status3 = "";
             bool resultThresh = false;
             // The RSSI value is read only once above, so each retry of this loop re-checks the
-            // same number. An out-of-range value sets Undefine, and the next pass then takes the
+            // same number. An out-of-range value sets kResult_NG, and the next pass then takes the
             // else branch.
             for (int retry = 0; retry <= InspectRetry_num; retry++)
             {
-                if (sequenceResult == ResultType.OK)
+                if (sequenceResult == ResultType.kResult_OK)
                 {
                     double argumentDouble = new double();
                     // TryParse failure leaves 0, and the check then runs against 0.
@@ -358,9 +356,9 @@ namespace FR_WA
                         // The difference is negative when below the minimum. An RSSI of -85 with a
                         // minimum of -80 logs -5.
                         string errorString = "[NG] RSSI min threshold over. " + "Diff with threshold min = " + (argumentDouble - RSSIRx_Thresh_Min).ToString();
-                        // A threshold miss is reported as Undefine rather than NG. Under the rule
+                        // A threshold miss is reported as kResult_NG rather than kResult_FUNCERR. Under the rule
                         // above, that stops any further retry of the threshold check.
-                        sequenceResult = ResultType.Undefine;
+                        sequenceResult = ResultType.kResult_NG;
                         if (Wifi24GHz_C == 1)
                         {
                             NtdErrorCodeFR.SequenceError(
@@ -393,7 +391,7 @@ namespace FR_WA
                     {
                         // The difference is negative when above the maximum.
                         string errorString = "[NG] RSSI max threshold over. " + "Diff with threshold max = " + (RSSIRx_Thresh_Max - argumentDouble).ToString();
-                        sequenceResult = ResultType.Undefine;
+                        sequenceResult = ResultType.kResult_NG;
                         if (Wifi24GHz_C == 1)
                         {
                             NtdErrorCodeFR.SequenceError(
@@ -497,42 +495,42 @@ namespace FR_WA
         {
             Logger.WriteWithDateTime(NtdUtility.createSeqTitle(sequenceTitle, ErrorLocation) + Environment.NewLine);
 
-            if (sequenceResult == ResultType.OK)
+            if (sequenceResult == ResultType.kResult_OK)
             {
                 // The start time is sent as local time in the form date#time, for example
                 // "2024/05/01#09:30". DateTime formatting uses the current culture's date
                 // separator in place of '/', unless the culture uses '/'.
                 string responseArgumentWithCmd = DateTime.Now.ToString("yyyy/MM/dd#HH:mm");
-                F2USBCommand command = new F2USBCommand(EnumFRCommand.WriteStartTime, responseArgumentWithCmd);
+                F2USBCommand command = new F2USBCommand(EnumFRCommand.TESTER_SetTime, responseArgumentWithCmd);
                 CommunicationResultF2USB result = comFR.SendCommandWithRetry(command);
 
                 if (result.totalResult == false)
                 {
-                    sequenceResult = result.RSC == EnumResultStatusCode.BadCommand ? ResultType.Undefine : ResultType.NG;
+                    sequenceResult = result.RSC == EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
                     NtdErrorCodeFR.SequenceError(
                         3,
                         0,
-                        result.RSC == EnumResultStatusCode.BadCommand ? 9 : 0,
-                        result.RSC == EnumResultStatusCode.BadCommand ? result.responseArgument.Length : 0,
+                        result.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                        result.RSC == EnumResultStatusCode.FAIL ? result.responseArgument.Length : 0,
                         "RSC = " + result.RSC);
                 }
             }
 
-            // The end-time command is sent immediately after the start time and carries no
+            // The start log command is sent immediately after the start time and carries no
             // argument.
-            if (sequenceResult == ResultType.OK)
+            if (sequenceResult == ResultType.kResult_OK)
             {
-                F2USBCommand command = new F2USBCommand(EnumFRCommand.WriteEndTime, "");
+                F2USBCommand command = new F2USBCommand(EnumFRCommand.TESTER_WriteStartLog, "");
                 CommunicationResultF2USB result = comFR.SendCommandWithRetry(command);
 
                 if (result.totalResult == false)
                 {
-                    sequenceResult = result.RSC == EnumResultStatusCode.BadCommand ? ResultType.Undefine : ResultType.NG;
+                    sequenceResult = result.RSC == EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
                     NtdErrorCodeFR.SequenceError(
                         3,
                         1,
-                        result.RSC == EnumResultStatusCode.BadCommand ? 9 : 0,
-                        result.RSC == EnumResultStatusCode.BadCommand ? result.responseArgument.Length : 0,
+                        result.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                        result.RSC == EnumResultStatusCode.FAIL ? result.responseArgument.Length : 0,
                         "RSC = " + result.RSC);
                 }
 
@@ -550,63 +548,63 @@ namespace FR_WA
         {
             Logger.WriteWithDateTime(NtdUtility.createSeqTitle(sequenceTitle, ErrorLocation) + Environment.NewLine);
 
-            if ((sequenceResult == ResultType.OK) && (inspectProperty.Inspection_Result_CheckDUTConnection_IsEnableParameter != true))
+            if ((sequenceResult == ResultType.kResult_OK) && (inspectProperty.Inspection_Result_CheckDUTConnection_IsEnableParameter != true))
             {
                 Logger.WriteWithDateTime("[ERROR] Is Not Enable Parameter." + Environment.NewLine);
-                sequenceResult = ResultType.NG;
+                sequenceResult = ResultType.kResult_FUNCERR;
             }
 
             //MEMORY WRITE test
-            if (sequenceResult == ResultType.OK)
+            if (sequenceResult == ResultType.kResult_OK)
             {
                 // Writing 01, 00, 01 to the same register checks that writes reach the unit over
                 // the link. All three writes use error code (1,0), so the log does not show which
                 // write failed.
                 F2USBCommand command1 = new F2USBCommand(
-                    F2USBCommandMode.write,
-                    EnumSPIAccessControlRegister.FR_SPI_ACCESS_CONTROL_REGISTER_MISC_ECO_CNT,
+                    F2USBCommandMode.WRITE,
+                    EnumSPIAccessControlRegister.GENERAL_WR40,
                     1, // 1byte
                     "01");
                 CommunicationResultF2USB result1 = comFR.SendCommandToF2UsbWithRetry(command1);
                 if (result1.totalResult == false)
                 {
-                    sequenceResult = ResultType.NG;
+                    sequenceResult = ResultType.kResult_FUNCERR;
                     NtdErrorCodeFR.SequenceError(1, 0, 0, 0,
                         "RSC = " + result1.RSC);
                 }
             }
-            if (sequenceResult == ResultType.OK)
+            if (sequenceResult == ResultType.kResult_OK)
             {
                 F2USBCommand command2 = new F2USBCommand(
-                    F2USBCommandMode.write,
-                    EnumSPIAccessControlRegister.FR_SPI_ACCESS_CONTROL_REGISTER_MISC_ECO_CNT,
+                    F2USBCommandMode.WRITE,
+                    EnumSPIAccessControlRegister.GENERAL_WR40,
                     1, // 1byte
                     "00");
                 CommunicationResultF2USB result2 = comFR.SendCommandToF2UsbWithRetry(command2);
                 if (result2.totalResult == false)
                 {
-                    sequenceResult = ResultType.NG;
+                    sequenceResult = ResultType.kResult_FUNCERR;
                     NtdErrorCodeFR.SequenceError(1, 0, 0, 0,
                         "RSC = " + result2.RSC);
                 }
             }
-            if (sequenceResult == ResultType.OK)
+            if (sequenceResult == ResultType.kResult_OK)
             {
                 F2USBCommand command3 = new F2USBCommand(
-                    F2USBCommandMode.write,
-                    EnumSPIAccessControlRegister.FR_SPI_ACCESS_CONTROL_REGISTER_MISC_ECO_CNT,
+                    F2USBCommandMode.WRITE,
+                    EnumSPIAccessControlRegister.GENERAL_WR40,
                     1, // 1byte
                     "01");
                 CommunicationResultF2USB result3 = comFR.SendCommandToF2UsbWithRetry(command3);
                 if (result3.totalResult == false)
                 {
-                    sequenceResult = ResultType.NG;
+                    sequenceResult = ResultType.kResult_FUNCERR;
                     NtdErrorCodeFR.SequenceError(1, 0, 0, 0,
                         "RSC = " + result3.RSC);
                 }
             }
 
-            if (sequenceResult == ResultType.OK)
+            if (sequenceResult == ResultType.kResult_OK)
             {
                 string testMode = "";
                 // A test mode other than LINE, QC or CHECK sends an empty mode field before the
@@ -632,7 +630,7 @@ namespace FR_WA
                     PCName = PCName.Substring(PCName.Length - 6);
                 }
 
-                F2USBCommand command = new F2USBCommand(EnumFRCommand.WriteTesterLogInfo, testMode + "#" + PCName);
+                F2USBCommand command = new F2USBCommand(EnumFRCommand.TESTER_SetTestMode, testMode + "#" + PCName);
                 CommunicationResultF2USB result = comFR.SendCommandWithRetry(command);
 
                 // A failure here logs an error code but leaves sequenceResult as it was, so the
@@ -642,25 +640,25 @@ namespace FR_WA
                     NtdErrorCodeFR.SequenceError(
                         1,
                         1,
-                        result.RSC == EnumResultStatusCode.BadCommand ? 9 : 0,
-                        result.RSC == EnumResultStatusCode.BadCommand ? result.responseArgument.Length : 0,
+                        result.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                        result.RSC == EnumResultStatusCode.FAIL ? result.responseArgument.Length : 0,
                         "RSC = " + result.RSC);
                 }
             }
 
             string responseArgument = "";
-            if (sequenceResult == ResultType.OK)
+            if (sequenceResult == ResultType.kResult_OK)
             {
-                F2USBCommand command = new F2USBCommand(EnumFRCommand.ReadTesterVersion, "");
+                F2USBCommand command = new F2USBCommand(EnumFRCommand.TESTER_GetVersion, "");
                 CommunicationResultF2USB result = comFR.SendCommandWithRetry(command);
                 if (result.totalResult == false)
                 {
-                    sequenceResult = result.RSC == EnumResultStatusCode.BadCommand ? ResultType.Undefine : ResultType.NG;
+                    sequenceResult = result.RSC == EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
                     NtdErrorCodeFR.SequenceError(
                         1,
                         2,
-                        result.RSC == EnumResultStatusCode.BadCommand ? 9 : 0,
-                        result.RSC == EnumResultStatusCode.BadCommand ? result.responseArgument.Length : 0,
+                        result.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                        result.RSC == EnumResultStatusCode.FAIL ? result.responseArgument.Length : 0,
                         "RSC = " + result.RSC);
                 }
                 else
@@ -671,18 +669,18 @@ namespace FR_WA
             }
 
             // The tester version must match the configured value exactly; the comparison is
-            // ordinal and case-sensitive. Any mismatch yields Undefine.
-            if ((sequenceResult == ResultType.OK) && (inspectProperty.Inspection_Result_CheckDUTConnection_TESTER_GetVersionThresh != responseArgument))
+            // ordinal and case-sensitive. Any mismatch yields kResult_NG.
+            if ((sequenceResult == ResultType.kResult_OK) && (inspectProperty.Inspection_Result_CheckDUTConnection_TESTER_GetVersionThresh != responseArgument))
             {
                 string errorString =
                     "[NG] Unmatch Serial Number. " +
                     "testerVersion = [" + responseArgument + "] " +
                     "TESTER_VersionThresh = [" + inspectProperty.Inspection_Result_CheckDUTConnection_TESTER_GetVersionThresh + "]";
                 NtdErrorCodeFR.SequenceError(1, 3, 0, 0, errorString);
-                sequenceResult = ResultType.Undefine;
+                sequenceResult = ResultType.kResult_NG;
             }
 
-            if (sequenceResult == ResultType.OK)
+            if (sequenceResult == ResultType.kResult_OK)
             {
                 // The mic amp gain is converted to steps of 0.5 starting at 10.5. A gain of 20.0
                 // gives (20.0-10.5)*2 = 19, sent as "13". A value below 10.5 goes negative, and X2
@@ -694,17 +692,17 @@ namespace FR_WA
                 SummaryCsv.Header["AUDIO_Init MicSamplingRate"] = Define.getNameFR_AUDIO_SamplingRate((Define.FR_AUDIO_SamplingRate)inspectProperty.Inspection_Result_CheckDUTConnection_AUDIOInitMicSamplingRate);
                 SummaryCsv.Header["AUDIO_Init Micampgain"] = inspectProperty.Inspection_Result_CheckDUTConnection_AUDIOInitMicAmpGain.ToString();
 
-                F2USBCommand command = new F2USBCommand(EnumFRCommand.McirofonSpeakerInit, argument);
+                F2USBCommand command = new F2USBCommand(EnumFRCommand.AUDIO_Init, argument);
                 CommunicationResultF2USB result = comFR.SendCommandWithRetry(command);
                 if (result.totalResult == false)
                 {
-                    sequenceResult = result.RSC == EnumResultStatusCode.BadCommand ? ResultType.Undefine : ResultType.NG;
+                    sequenceResult = result.RSC == EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
 
                     NtdErrorCodeFR.SequenceError(
                         1,
                         4,
-                        result.RSC == EnumResultStatusCode.BadCommand ? 9 : 0,
-                        result.RSC == EnumResultStatusCode.BadCommand ? result.responseArgument.Length : 0,
+                        result.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                        result.RSC == EnumResultStatusCode.FAIL ? result.responseArgument.Length : 0,
                         "RSC = " + result.RSC);
                 }
             }
@@ -726,40 +724,40 @@ namespace FR_WA
             // A TestResult other than OK or NG writes nothing to the device.
             if (FR_WAInspectResult == TestResult.OK)
             {
-                if (sequenceResult == ResultType.OK)
+                if (sequenceResult == ResultType.kResult_OK)
                 {
-                    F2USBCommand command = new F2USBCommand(EnumFRCommand.WriteResultOk, "");
+                    F2USBCommand command = new F2USBCommand(EnumFRCommand.TESTER_WriteOKLog, "");
                     CommunicationResultF2USB result = comFR.SendCommandWithRetry(command);
 
                     if (result.totalResult == false)
                     {
-                        sequenceResult = result.RSC == EnumResultStatusCode.BadCommand ? ResultType.Undefine : ResultType.NG;
+                        sequenceResult = result.RSC == EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
                         NtdErrorCodeFR.SequenceError(
                             4,
                             0,
-                            result.RSC == EnumResultStatusCode.BadCommand ? 9 : 0,
-                            result.RSC == EnumResultStatusCode.BadCommand ? result.responseArgument.Length : 0,
+                            result.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                            result.RSC == EnumResultStatusCode.FAIL ? result.responseArgument.Length : 0,
                             "RSC = " + result.RSC);
                     }
                 }
             }
             else if (FR_WAInspectResult == TestResult.NG)
             {
-                if (sequenceResult == ResultType.OK)
+                if (sequenceResult == ResultType.kResult_OK)
                 {
                     // The NG record carries NtdErrorCodeFR.LastErrorCode, the most recent code set
                     // by SequenceError in the preceding steps.
-                    F2USBCommand command = new F2USBCommand(EnumFRCommand.WriteResultNg, NtdErrorCodeFR.LastErrorCode);
+                    F2USBCommand command = new F2USBCommand(EnumFRCommand.TESTER_WriteNGLog, NtdErrorCodeFR.LastErrorCode);
                     CommunicationResultF2USB result = comFR.SendCommandWithRetry(command);
 
                     if (result.totalResult == false)
                     {
-                        sequenceResult = result.RSC == EnumResultStatusCode.BadCommand ? ResultType.Undefine : ResultType.NG;
+                        sequenceResult = result.RSC == EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
                         NtdErrorCodeFR.SequenceError(
                             4,
                             0,
-                            result.RSC == EnumResultStatusCode.BadCommand ? 9 : 0,
-                            result.RSC == EnumResultStatusCode.BadCommand ? result.responseArgument.Length : 0,
+                            result.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                            result.RSC == EnumResultStatusCode.FAIL ? result.responseArgument.Length : 0,
                             "RSC = " + result.RSC);
                     }
                 }
