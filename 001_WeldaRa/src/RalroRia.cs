@@ -662,6 +662,7 @@ namespace WeldaRa
 			AUDIO_StopSound     = 0x215,
 			AUDIO_SetSoundVolume= 0x216,
 			AUDIO_ApplyMicCal   = 0x217,
+			AUDIO_SetSoundDelay = 0x218,
 
 			MP_Init             = 0x301,
 			MP_End              = 0x302,

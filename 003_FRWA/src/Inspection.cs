@@ -6,53 +6,54 @@ using WeldaRa;
 using System.Threading;
 using System.Configuration;
 using WeldaRa.NtdFR;
+using NtdFR = WeldaRa.NtdFR;
 using ZenneLin;
 namespace FR_WA
 {
 	#region writeSerialNumber
 	/// <summary>
 	/// Writes the scanned serial number to the unit, reads it back and checks that the two match.
-	/// Each step runs only while the result is still Pass.
+	/// Each step runs only while the result is still kResult_OK.
 	/// </summary>
 	public class clsInspectionResultWriteSerialNumber : clsProcessFR_WA
 	{
 		public override bool Do()
 		{
 			Logger.WriteWithDateTime(NtdUtility.createSeqTitle(sequenceTitle, ErrorLocation) + Environment.NewLine);
-			if (sequenceResult == ResultType.Pass && inspectProperty.SerialNo == "")
+			if (sequenceResult == ResultType.kResult_OK && inspectProperty.SerialNo == "")
 			{
 				Logger.WriteWithDateTime("[ERROR] SerialNo is Empty. Please inspect [Scan Serial Number]." + Environment.NewLine);
-				sequenceResult = ResultType.Error;
+				sequenceResult = ResultType.kResult_FUNCERR;
 			}
 
 			string targetSetterialNumber = "";
-			if(sequenceResult == ResultType.Pass)
+			if(sequenceResult == ResultType.kResult_OK)
 			{
 				// The unit is given the scanned serial without its last character, e.g. "ABC1234X"
 				// is written as "ABC1234". The empty check above keeps Length-1 from going
 				// negative here.
 				targetSetterialNumber = inspectProperty.SerialNo.Substring(0, inspectProperty.SerialNo.Length-1);
-				F2USBCommand command = new F2USBCommand(RalroRia.EnumFRCommand.RWSET_SerialNumber, targetSetterialNumber);
+				F2USBCommand command = new F2USBCommand(RalroRia.EnumFRCommand.CTR_WriteSerialNumber, targetSetterialNumber);
 				CommunicationResultF2USB response = comFR.SendCommandWithRetry(command);
 				if (response.totalResult == false)
 				{
-					// An UnknownCommand reply counts as Fail and anything else as Error. The
+					// A FAIL reply counts as kResult_NG and anything else as kResult_FUNCERR. The
 					// extended code and the reply-argument length are reported only for
-					// UnknownCommand.
-					sequenceResult = (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? ResultType.Fail : ResultType.Error);
-					NtdErrorCodeFR.SequenceError(2, 00, (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? NtdErrorCodeFR.ExtendErrorCode.resultMojibakeFind : NtdErrorCodeFR.ExtendErrorCode.undefined), (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? response.responseArgument.Length : 0),  "RSC = " + response.RSC );
+					// FAIL.
+					sequenceResult = (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR);
+					NtdErrorCodeFR.SequenceError(2, 00, (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR), (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? response.responseArgument.Length : 0),  "RSC = " + response.RSC );
 				}
 			}
 
 			string settedSerialNumber = "";
-			if (sequenceResult == ResultType.Pass)
+			if (sequenceResult == ResultType.kResult_OK)
 			{
-				F2USBCommand command = new F2USBCommand(RalroRia.EnumFRCommand.RWSET_SerialNumber_Read, "");
+				F2USBCommand command = new F2USBCommand(RalroRia.EnumFRCommand.CTR_GetSerialNumber, "");
 				CommunicationResultF2USB response = comFR.SendCommandWithRetry(command);
 				if (response.totalResult == false)
 				{
-					sequenceResult = (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? ResultType.Fail : ResultType.Error);
-					NtdErrorCodeFR.SequenceError(2, 01, (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? NtdErrorCodeFR.ExtendErrorCode.resultMojibakeFind : NtdErrorCodeFR.ExtendErrorCode.undefined), (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? response.responseArgument.Length : 0), "RSC = " + response.RSC);
+					sequenceResult = (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR);
+					NtdErrorCodeFR.SequenceError(2, 01, (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR), (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? response.responseArgument.Length : 0), "RSC = " + response.RSC);
 				}
 				else
 				{
@@ -63,7 +64,7 @@ namespace FR_WA
 				}
 			}
 			
-			if (sequenceResult == ResultType.Pass)
+			if (sequenceResult == ResultType.kResult_OK)
 			{
 				// The trimmed scan is compared with what the unit returns. This is reached only
 				// when both the write and the read succeeded, so an empty read-back here is a real
@@ -72,8 +73,8 @@ namespace FR_WA
 				{
 					string extendErrorString = "[NG] Unmatch Serial Number. Scan Serial No = [" + targetSetterialNumber + 
 						"] getSerialNumber = [" + settedSerialNumber + "]";
-					NtdErrorCodeFR.SequenceError(2, 02, NtdErrorCodeFR.ExtendErrorCode.undefined, 0, extendErrorString);
-					sequenceResult = ResultType.Fail;
+					NtdErrorCodeFR.SequenceError(2, 02, (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR, 0, extendErrorString);
+					sequenceResult = ResultType.kResult_NG;
 				}
 			}
 			NtdUtility.WriteResultToResultLabel2(DelegeteWriteText, ownControl, lblResult, sequenceResult, "-");
@@ -99,27 +100,27 @@ namespace FR_WA
 		{
 			Logger.WriteWithDateTime(NtdUtility.createSeqTitle(sequenceTitle, ErrorLocation) + Environment.NewLine);
 
-			if (sequenceResult == ResultType.Pass)
+			if (sequenceResult == ResultType.kResult_OK)
 			{
-				F2USBCommand command = new F2USBCommand(RalroRia.EnumFRCommand.Wifi_201_WA_DISCONNECT, "");
+				F2USBCommand command = new F2USBCommand(RalroRia.EnumFRCommand.ATH_Disconnect, "");
 				CommunicationResultF2USB response = comFR.SendCommandWithRetry(command);
 				if (response.totalResult == false)
 				{
-					sequenceResult = (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? ResultType.Fail : ResultType.Error);
+					sequenceResult = (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR);
 
-					// With any other Wifi24GHz_C value the result is still set to Fail or Error,
+					// With any other Wifi24GHz_C value the result is still set to kResult_NG or kResult_FUNCERR,
 					// but no error code is recorded.
 					if (Wifi24GHz_C == 1)
 					{
-						NtdErrorCodeFR.SequenceError(26, 00, (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? NtdErrorCodeFR.ExtendErrorCode.resultMojibakeFind : NtdErrorCodeFR.ExtendErrorCode.undefined), (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? response.responseArgument.Length : 0), "RSC = " + response.RSC);
+						NtdErrorCodeFR.SequenceError(26, 00, (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR), (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? response.responseArgument.Length : 0), "RSC = " + response.RSC);
 					}
 					else if (Wifi24GHz_C == 2)
 					{
-						NtdErrorCodeFR.SequenceError(36, 00, (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? NtdErrorCodeFR.ExtendErrorCode.resultMojibakeFind : NtdErrorCodeFR.ExtendErrorCode.undefined), (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? response.responseArgument.Length : 0), "RSC = " + response.RSC);
+						NtdErrorCodeFR.SequenceError(36, 00, (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR), (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? response.responseArgument.Length : 0), "RSC = " + response.RSC);
 					}
 					else if (Wifi24GHz_C == 3)
 					{
-						NtdErrorCodeFR.SequenceError(46, 00, (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? NtdErrorCodeFR.ExtendErrorCode.resultMojibakeFind : NtdErrorCodeFR.ExtendErrorCode.undefined), (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? response.responseArgument.Length : 0), "RSC = " + response.RSC);
+						NtdErrorCodeFR.SequenceError(46, 00, (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR), (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? response.responseArgument.Length : 0), "RSC = " + response.RSC);
 					}
 				}
 				else
@@ -133,25 +134,25 @@ namespace FR_WA
 			if (isInspectionWifi24GHzFinalize)
 			{
 				// The second command is sent only if the first one passed, because the result is
-				// still Pass only in that case.
-				if (sequenceResult == ResultType.Pass)
+				// still kResult_OK only in that case.
+				if (sequenceResult == ResultType.kResult_OK)
 				{
-					F2USBCommand command = new F2USBCommand(RalroRia.EnumFRCommand.Wifi_201_WA200_WifiDisconnect, "");
+					F2USBCommand command = new F2USBCommand(RalroRia.EnumFRCommand.ATH_End, "");
 					CommunicationResultF2USB response = comFR.SendCommandWithRetry(command);
 					if (response.totalResult == false)
 					{
-						sequenceResult = (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? ResultType.Fail : ResultType.Error);
+						sequenceResult = (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR);
 						if (Wifi24GHz_C == 1)
 						{
-							NtdErrorCodeFR.SequenceError(26, 01, (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? NtdErrorCodeFR.ExtendErrorCode.resultMojibakeFind : NtdErrorCodeFR.ExtendErrorCode.undefined), (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? response.responseArgument.Length : 0), "RSC = " + response.RSC);
+							NtdErrorCodeFR.SequenceError(26, 01, (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR), (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? response.responseArgument.Length : 0), "RSC = " + response.RSC);
 						}
 						else if (Wifi24GHz_C == 2)
 						{
-							NtdErrorCodeFR.SequenceError(36, 01, (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? NtdErrorCodeFR.ExtendErrorCode.resultMojibakeFind : NtdErrorCodeFR.ExtendErrorCode.undefined), (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? response.responseArgument.Length : 0), "RSC = " + response.RSC);
+							NtdErrorCodeFR.SequenceError(36, 01, (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR), (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? response.responseArgument.Length : 0), "RSC = " + response.RSC);
 						}
 						else if (Wifi24GHz_C == 3)
 						{
-							NtdErrorCodeFR.SequenceError(46, 01, (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? NtdErrorCodeFR.ExtendErrorCode.resultMojibakeFind : NtdErrorCodeFR.ExtendErrorCode.undefined), (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? response.responseArgument.Length : 0), "RSC = " + response.RSC);
+							NtdErrorCodeFR.SequenceError(46, 01, (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR), (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? response.responseArgument.Length : 0), "RSC = " + response.RSC);
 						}
 					}
 				}
@@ -179,17 +180,17 @@ namespace FR_WA
 			Logger.WriteWithDateTime(NtdUtility.createSeqTitle(sequenceTitle, ErrorLocation) + Environment.NewLine);
 
 			//前工程に set_audio volumeを行っているか
-			if (sequenceResult == ResultType.Pass)
+			if (sequenceResult == ResultType.kResult_OK)
 			{
 				if (inspectProperty.Inspection_Sound_CheckSpeakerOut_IsEnableParameter == false)
 				{
 					Logger.WriteWithDateTime("[ERROR] Is Not Enable Audio Volume Setting" + Environment.NewLine);
-					sequenceResult = ResultType.Error;
+					sequenceResult = ResultType.kResult_FUNCERR;
 				}
 			}
 
 			//audio装置にパラメータを送信
-			if (sequenceResult == ResultType.Pass)
+			if (sequenceResult == ResultType.kResult_OK)
 			{
 				SummaryCsv.Header["Speaker Out SoundVolume Left"] = inspectProperty.Inspection_Sound_CheckSpeakerOut_AUDIO_SetSoundVolume_left.ToString();
 				SummaryCsv.Header["Speaker Out SoundVolume Right"] = inspectProperty.Inspection_Sound_CheckSpeakerOut_AUDIO_SetSoundVolume_right.ToString();
@@ -217,25 +218,25 @@ namespace FR_WA
 				NtdFR.CommunicationResultF2USB response = comFR.SendCommandWithRetry(command);
 				if (response.totalResult == false)
 				{
-					sequenceResult = (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? ResultType.Fail : ResultType.Error);
-					NtdErrorCodeFR.SequenceError(13, 00, (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? NtdErrorCodeFR.ExtendErrorCode.resultMojibakeFind : NtdErrorCodeFR.ExtendErrorCode.undefined), (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? response.responseArgument.Length : 0), "RSC = " + response.RSC);
+					sequenceResult = (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR);
+					NtdErrorCodeFR.SequenceError(13, 00, (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR), (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? response.responseArgument.Length : 0), "RSC = " + response.RSC);
 				}
 			}
 
 			//実際にMICデータ計測を開始する
-			if (sequenceResult == ResultType.Pass)
+			if (sequenceResult == ResultType.kResult_OK)
 			{
-				WeldaRa.NtdFR.F2USBCommand command = new WeldaRa.NtdFR.F2USBCommand(RalroRia.EnumFRCommand.AUDIO_OutputReadyStart, "");
+				WeldaRa.NtdFR.F2USBCommand command = new WeldaRa.NtdFR.F2USBCommand(RalroRia.EnumFRCommand.AUDIO_PlaySound, "");
 				NtdFR.CommunicationResultF2USB response = comFR.SendCommandWithRetry(command);
 				if (response.totalResult == false)
 				{
-					sequenceResult = (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? ResultType.Fail : ResultType.Error);
-					NtdErrorCodeFR.SequenceError(13, 01, (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? NtdErrorCodeFR.ExtendErrorCode.resultMojibakeFind : NtdErrorCodeFR.ExtendErrorCode.undefined), (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? response.responseArgument.Length : 0), "RSC = " + response.RSC);
+					sequenceResult = (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR);
+					NtdErrorCodeFR.SequenceError(13, 01, (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR), (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? response.responseArgument.Length : 0), "RSC = " + response.RSC);
 				}
 			}
 
 			//念の為、滑らか演出待ち
-			if (sequenceResult == ResultType.Pass)
+			if (sequenceResult == ResultType.kResult_OK)
 			{
 				System.Threading.Thread.Sleep(inspectProperty.Inspection_Sound_CheckSpeakerOut_PreInspectWaitTime_msec);
 			}
@@ -243,7 +244,7 @@ namespace FR_WA
 			double targetDBAverage = 0;
 
 			//MIC録音データ解析
-			if (sequenceResult == ResultType.Pass)
+			if (sequenceResult == ResultType.kResult_OK)
 			{
 				try
 				{
@@ -281,15 +282,15 @@ namespace FR_WA
 				catch (Exception er)
 				{
 					string extendErrorString = "[ERROR] Failed to AudioInput Initialize. Please check device setting in Parameter window. ex = " + er.Message;
-					NtdErrorCodeFR.SequenceError(13, 02, NtdErrorCodeFR.ExtendErrorCode.undefined, 0, extendErrorString);
-					sequenceResult = ResultType.Error;
+					NtdErrorCodeFR.SequenceError(13, 02, (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR, 0, extendErrorString);
+					sequenceResult = ResultType.kResult_FUNCERR;
 				}
 
 			}
 
 			WaveData waveData = null;
 
-			if (sequenceResult == ResultType.Pass)
+			if (sequenceResult == ResultType.kResult_OK)
 			{
 				string waveDataPath = ConfigurationSettings.AppSettings["Inspection_Sound_CheckSpeakerOut_WaveDataPath"] + "\\" + dtNow.ToString("yyyyMMdd");
 				string waveDataFileName = Environment.MachineName + "_" + inspectProperty.SerialNo + "_FFT_" + inspectProperty.Inspection_Sound_CheckSpeakerOut_FFTDataSeprate_msec.ToString() + "_" + inspectProperty.Inspection_Sound_CheckSpeakerOut_FFTDataSeprate_num.ToString() + "_" + inspectProperty.MacAddress + dtNow.ToString("yyyyMMdd_HHmmss") + ".log";
@@ -334,10 +335,10 @@ namespace FR_WA
 						+ "DataSeprate_num = ( "
 						+ inspectProperty.Inspection_Sound_CheckSpeakerOut_FFTDataSeprate_num + " in " + fftResultList.Count + " ) "
 						+ Environment.NewLine);
-					sequenceResult = ResultType.Error;
+					sequenceResult = ResultType.kResult_FUNCERR;
 				}
 
-				if (sequenceResult == ResultType.Pass)
+				if (sequenceResult == ResultType.kResult_OK)
 				{
 					Logger.WriteWithDateTime("Decide Target Hz. "
 						+ "DataSeprate_num = ( "
@@ -384,17 +385,17 @@ namespace FR_WA
 									if (pre_index < 0)
 									{
 										Logger.WriteWithDateTime("[ERROR] nearTargets pre < 0. Plase check FFTTargetSamplingNum_num." + Environment.NewLine);
-										sequenceResult = ResultType.Error;
+										sequenceResult = ResultType.kResult_FUNCERR;
 										// This break leaves only the neighbour loop. The break
 										// that follows then ends the bin search for this segment,
-										// while the Error result is kept.
+										// while the kResult_FUNCERR result is kept.
 										break;
 									}
 
 									if (post_index >= fftResult.getCount())
 									{
 										Logger.WriteWithDateTime("[ERROR] nearTargets post >= fftResult.getCount(). Plase check FFTTargetSamplingNum_num." + Environment.NewLine);
-										sequenceResult = ResultType.Error;
+										sequenceResult = ResultType.kResult_FUNCERR;
 										break;
 									}
 
@@ -405,7 +406,7 @@ namespace FR_WA
 							}
 						}
 						// A segment with no bin pair around the target adds nothing. The count
-						// check below turns that into Error.
+						// check below turns that into kResult_FUNCERR.
 						if (nearTargets.Count > 0)
 						{
 							// Each segment contributes the highest level found near the target.
@@ -419,12 +420,12 @@ namespace FR_WA
 							+ "targeValues.Count = " + targeValues.Count + " Inspection_Sound_CheckSpeakerOut_FFTDataSeprate_num " + inspectProperty.Inspection_Sound_CheckSpeakerOut_FFTDataSeprate_num
 							+ " ) "
 							+ Environment.NewLine);
-						sequenceResult = ResultType.Error;
+						sequenceResult = ResultType.kResult_FUNCERR;
 					}
 					Logger.WriteWithDateTime(" Done." + Environment.NewLine);
 				}
 
-				if (sequenceResult == ResultType.Pass)
+				if (sequenceResult == ResultType.kResult_OK)
 				{
 					Logger.WriteWithDateTime("Calc Average." + Environment.NewLine);
 
@@ -468,26 +469,26 @@ namespace FR_WA
 				_input = null;
 			}
 
-			// On Error this shows "0.00", because targetDBAverage keeps its initial value.
+			// On kResult_FUNCERR this shows "0.00", because targetDBAverage keeps its initial value.
 			string resultString = targetDBAverage.ToString("0.00");
 
-			if (sequenceResult == ResultType.Pass)
+			if (sequenceResult == ResultType.kResult_OK)
 			{
-				// Pass needs reference − range ≤ average ≤ reference + range. E.g. with a
+				// kResult_OK needs reference − range ≤ average ≤ reference + range. E.g. with a
 				// reference of -30 and a range of 3, the allowed band is -33 to -27.
 				if (targetDBAverage < inspectProperty.Inspection_Sound_CheckSpeakerOut_Step1InspectReferenceDb_db - inspectProperty.Inspection_Sound_CheckSpeakerOut_Step1InspectThreshPermissibleRangeDb_db)
 				{
 					string extendErrorString = "[Step1] Target Hz does not come with the target range. Diff with reference = " + (targetDBAverage - inspectProperty.Inspection_Sound_CheckSpeakerOut_Step1InspectReferenceDb_db);
-					sequenceResult = ResultType.Fail;
+					sequenceResult = ResultType.kResult_NG;
 					resultString += Environment.NewLine + "(L)";
-					NtdErrorCodeFR.SequenceError(13, 03, NtdErrorCodeFR.ExtendErrorCode.undefined, 0, extendErrorString);
+					NtdErrorCodeFR.SequenceError(13, 03, (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR, 0, extendErrorString);
 				}
 				if (targetDBAverage > inspectProperty.Inspection_Sound_CheckSpeakerOut_Step1InspectReferenceDb_db + inspectProperty.Inspection_Sound_CheckSpeakerOut_Step1InspectThreshPermissibleRangeDb_db)
 				{
 					string extendErrorString = "[Step1] Target Hz does not come with the target range. Diff with reference = " + (targetDBAverage - inspectProperty.Inspection_Sound_CheckSpeakerOut_Step1InspectReferenceDb_db);
-					sequenceResult = ResultType.Fail;
+					sequenceResult = ResultType.kResult_NG;
 					resultString += Environment.NewLine + "(H)";
-					NtdErrorCodeFR.SequenceError(13, 03, NtdErrorCodeFR.ExtendErrorCode.undefined, 0, extendErrorString);
+					NtdErrorCodeFR.SequenceError(13, 03, (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR, 0, extendErrorString);
 				}
 
 				// The Step2 limits apply only in QC mode. They are recorded with 1 instead of 0 in
@@ -497,16 +498,16 @@ namespace FR_WA
 					if (targetDBAverage < inspectProperty.Inspection_Sound_CheckSpeakerOut_Step2InspectReferenceDb_db - inspectProperty.Inspection_Sound_CheckSpeakerOut_Step2InspectThreshPermissibleRangeDb_db)
 					{
 						string extendErrorString = "[Step2] Target Hz does not come with the target range. Diff with reference = " + (targetDBAverage - inspectProperty.Inspection_Sound_CheckSpeakerOut_Step2InspectReferenceDb_db);
-						sequenceResult = ResultType.Fail;
+						sequenceResult = ResultType.kResult_NG;
 						resultString += Environment.NewLine + "(L)";
-						NtdErrorCodeFR.SequenceError(13, 03, NtdErrorCodeFR.ExtendErrorCode.undefined, 1, extendErrorString);
+						NtdErrorCodeFR.SequenceError(13, 03, (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR, 1, extendErrorString);
 					}
 					if (targetDBAverage > inspectProperty.Inspection_Sound_CheckSpeakerOut_Step2InspectReferenceDb_db + inspectProperty.Inspection_Sound_CheckSpeakerOut_Step2InspectThreshPermissibleRangeDb_db)
 					{
 						string extendErrorString = "[Step2] Target Hz does not come with the target range. Diff with reference = " + (targetDBAverage - inspectProperty.Inspection_Sound_CheckSpeakerOut_Step2InspectReferenceDb_db);
-						sequenceResult = ResultType.Fail;
+						sequenceResult = ResultType.kResult_NG;
 						resultString += Environment.NewLine + "(H)";
-						NtdErrorCodeFR.SequenceError(13, 03, NtdErrorCodeFR.ExtendErrorCode.undefined, 1, extendErrorString);
+						NtdErrorCodeFR.SequenceError(13, 03, (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR, 1, extendErrorString);
 					}
 				}
 			}
@@ -517,12 +518,12 @@ namespace FR_WA
 				string waveDataFileName = Environment.MachineName + "_" + inspectProperty.SerialNo + "_" + inspectProperty.MacAddress + dtNow.ToString("yyyyMMdd_HHmmss") + ".wav";
 				string waveDataFilePath = waveDataPath + "\\" + waveDataFileName;
 
-				// Mode 1 always saves the recording, mode 2 saves it only on Fail, and any other
+				// Mode 1 always saves the recording, mode 2 saves it only on kResult_NG, and any other
 				// value never saves it.
 				bool isDoSaveWaveFile = (
 					inspectProperty.Inspection_Sound_CheckSpeakerOut_SaveWaveDataMode == 1
 					||
-					(inspectProperty.Inspection_Sound_CheckSpeakerOut_SaveWaveDataMode == 2 && sequenceResult == ResultType.Fail)
+					(inspectProperty.Inspection_Sound_CheckSpeakerOut_SaveWaveDataMode == 2 && sequenceResult == ResultType.kResult_NG)
 					);
 
 				if (isDoSaveWaveFile)
@@ -536,31 +537,31 @@ namespace FR_WA
 			//前工程に set_audio volumeを行っているか
 			if (isRunProcess)
 			{
-				// The output-ready end runs even when earlier steps failed, as long as the volume
+				// AUDIO_StopSound runs even when earlier steps failed, as long as the volume
 				// parameter was enabled. If it fails, it replaces the earlier result.
 				if (inspectProperty.Inspection_Sound_CheckSpeakerOut_IsEnableParameter == true)
 				{
 					//後始末
-					WeldaRa.NtdFR.F2USBCommand command = new WeldaRa.NtdFR.F2USBCommand(RalroRia.EnumFRCommand.AUDIO_OutputReadyEnd, "");
+					WeldaRa.NtdFR.F2USBCommand command = new WeldaRa.NtdFR.F2USBCommand(RalroRia.EnumFRCommand.AUDIO_StopSound, "");
 					NtdFR.CommunicationResultF2USB response = comFR.SendCommandWithRetry(command);
 					if (response.totalResult == false)
 					{
-						sequenceResult = (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? ResultType.Fail : ResultType.Error);
-						NtdErrorCodeFR.SequenceError(13, 05, (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? NtdErrorCodeFR.ExtendErrorCode.resultMojibakeFind : NtdErrorCodeFR.ExtendErrorCode.undefined), (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? response.responseArgument.Length : 0), "RSC = " + response.RSC);
+						sequenceResult = (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR);
+						NtdErrorCodeFR.SequenceError(13, 05, (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR), (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? response.responseArgument.Length : 0), "RSC = " + response.RSC);
 					}
 				}
 			}
 
 			if (isRunProcess && inspectProperty.Inspection_Sound_CheckSpeakerOut_IsEnableParameter)
 			{
-				// Sent after the output-ready end under the same condition. A failure here also
+				// Sent after AUDIO_StopSound under the same condition. A failure here also
 				// overwrites sequenceResult.
 				WeldaRa.NtdFR.F2USBCommand command = new WeldaRa.NtdFR.F2USBCommand(RalroRia.EnumFRCommand.AUDIO_SetSoundDelay, "");
 				NtdFR.CommunicationResultF2USB response = comFR.SendCommandWithRetry(command);
 				if (response.totalResult == false)
 				{
-					sequenceResult = (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? ResultType.Fail : ResultType.Error);
-					NtdErrorCodeFR.SequenceError(13, 06, (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? NtdErrorCodeFR.ExtendErrorCode.resultMojibakeFind : NtdErrorCodeFR.ExtendErrorCode.undefined), (response.RSC == RalroRia.EnumResultStatusCode.UnknownCommand ? response.responseArgument.Length : 0), "RSC = " + response.RSC);
+					sequenceResult = (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR);
+					NtdErrorCodeFR.SequenceError(13, 06, (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR), (response.RSC == RalroRia.EnumResultStatusCode.FAIL ? response.responseArgument.Length : 0), "RSC = " + response.RSC);
 				}
 			}
 
