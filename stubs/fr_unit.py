@@ -49,6 +49,7 @@ DEFAULT_VALUES = {
     "mic_stable_time": 500,
     "mic_init_level": 120,
     "fail_commands": [],
+    "serial_write_broken": False,   # 0807 is acknowledged but the serial is not stored
 }
 
 CONFIG_KEYS = (
@@ -542,7 +543,8 @@ class Unit:
         return RSC_FAIL, ""
 
     def ctr_write_serial(self, arg, values):
-        self.serial_number = arg
+        if not values["serial_write_broken"]:
+            self.serial_number = arg
         return RSC_PASS, ""
 
     def ctr_get_serial(self, arg, values):
