@@ -92,7 +92,7 @@ namespace FR_WA.Tests
         }
 
         // The stand-in microphone plays a 48 kHz mono 16-bit WAV of 3 s.
-        private static void microphone(string folder, double amplitude)
+        internal static void microphone(string folder, double amplitude)
         {
             WaveData wave = new WaveData { sampleRate = 48000, channels = 1, bitsPerSample = 16 };
             wave.data.AddRange(tone(1000, amplitude, 144000).SelectMany(BitConverter.GetBytes));
