@@ -258,6 +258,8 @@ class Unit:
         except OSError as e:
             raise StandInError("cannot bind UDP %s:%d: %s"
                                % (cfg["UNIT_UDP_ADDRESS"], cfg["UNIT_UDP_PORT"], e))
+        # room for a whole burst of test packets
+        self.udp.setsockopt(socket.SOL_SOCKET, socket.SO_RCVBUF, 1 << 20)
         self.udp.setblocking(False)
 
         # TCP: the access point's control port

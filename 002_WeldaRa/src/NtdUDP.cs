@@ -71,6 +71,8 @@ namespace WeldaRa
 			rxPackets = new HashSet<string>();
 			rxEnd = new ManualResetEvent(false);
 			rxClient = new UdpClient(new IPEndPoint(IPAddress.Parse(ConfigurationManager.AppSettings["PC_UDP_ADDRESS"]), int.Parse(ConfigurationManager.AppSettings["PC_UDP_PORT"])));
+			// ユニットが続けて送るパケットを取りこぼさないよう、受信バッファを 1MB にする
+			rxClient.Client.ReceiveBufferSize = 1 << 20;
 			rxThread = new Thread(receive);
 			rxThread.IsBackground = true;
 			rxThread.Start();

@@ -51,6 +51,8 @@ namespace FR_WA
             this.Icon = Resources.FR_WA;
             this.Text = Define.SYSTEM_NAME;
             formDebug = new FormDebug();
+            // 作業スレッドのログをデバッグ画面へ送れるよう、そのハンドルを画面のスレッドで作る
+            formDebug.txtDebugMes.Handle.ToString();
             comFR = new NtdCommunicateFR();
             ntdUDP = new NtdUDP();
             apController = new MioApController(ConfigurationManager.AppSettings["AP_CONTROL_ADDRESS"], int.Parse(ConfigurationManager.AppSettings["AP_CONTROL_PORT"]));

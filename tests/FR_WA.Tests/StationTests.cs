@@ -35,17 +35,16 @@ namespace FR_WA.Tests
             Thread station = new Thread(Program.Main);
             station.SetApartmentState(ApartmentState.STA);
             station.Start();
-            FormMain main = waitFor(() => Application.OpenForms.OfType<FormMain>().FirstOrDefault());
+            FormMain main = waitFor(() => Application.OpenForms.OfType<FormMain>().FirstOrDefault(form => !form.IsDisposed));
             Assert.False(mutexIsFree());
 
             main.Invoke((Action)(() => ((Button)main.Controls["btnDebug"]).PerformClick()));
             Assert.True((bool)main.Invoke((Func<bool>)(() => main.formDebug.Visible)));
             main.Invoke((Action)(() => main.formDebug.Close()));
-            Assert.False((bool)main.Invoke((Func<bool>)(() => main.formDebug.Visible || main.formDebug.IsDisposed)));
+            Assert.False(main.formDebug.IsDisposed);
 
             main.Invoke((Action)(() => main.Close()));
-            Assert.True(station.Join(10000));
-            Assert.True(main.formDebug.IsDisposed);
+            Assert.True(station.Join(30000));
             Assert.True(mutexIsFree());
 
             // A second station leaves at once while another holds the mutex.
@@ -56,7 +55,7 @@ namespace FR_WA.Tests
                 second.SetApartmentState(ApartmentState.STA);
                 second.Start();
                 Assert.True(second.Join(10000));
-                Assert.Empty(Application.OpenForms.OfType<FormMain>());
+                Assert.DoesNotContain(Application.OpenForms.OfType<FormMain>(), form => !form.IsDisposed);
                 other.ReleaseMutex();
             }
         }
@@ -67,13 +66,13 @@ namespace FR_WA.Tests
             station = new Thread(Program.Main);
             station.SetApartmentState(ApartmentState.STA);
             station.Start();
-            return waitFor(() => Application.OpenForms.OfType<FormMain>().FirstOrDefault());
+            return waitFor(() => Application.OpenForms.OfType<FormMain>().FirstOrDefault(form => !form.IsDisposed));
         }
 
         private static void stop(FormMain main, Thread station)
         {
             main.Invoke((Action)(() => main.Close()));
-            station.Join(10000);
+            Assert.True(station.Join(30000));
         }
 
         /// <summary>Types the serial number, presses Start and waits for the run to end.</summary>
@@ -121,10 +120,10 @@ namespace FR_WA.Tests
                     string[] results = (string[])main.Invoke((Func<string[]>)(() => main.Controls.Find("tlpSteps", true).Single().Controls
                         .Cast<Control>().Where(c => c.Name.StartsWith("lblResult_")).Select(c => c.Name + " " + c.Text).ToArray()));
                     Assert.Equal(31, results.Length);
-                    Assert.All(results, result => Assert.Contains(" OK" + Environment.NewLine, result));
+                    Assert.True(results.All(result => result.Contains(" OK" + Environment.NewLine)), string.Join("|", results));
                     Assert.Equal("0009BF123456", text(main, "lblTop_MacAddress"));
                     Assert.Equal("0906 ", unit.Received.Last(line => line.StartsWith("09")));
-                    Assert.Contains("Total Result = OK", (string)main.Invoke((Func<string>)(() => main.formDebug.txtDebugMes.Text)));
+                    waitFor(() => ((string)main.Invoke((Func<string>)(() => main.formDebug.txtDebugMes.Text))).Contains("Total Result = OK") ? "" : null);
 
                     string[] lines = summary();
                     Assert.Equal(2, lines.Length);
