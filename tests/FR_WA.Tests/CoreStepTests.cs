@@ -53,7 +53,7 @@ namespace FR_WA.Tests
                 clsInspectionWifi24GHzGetModuleInfo step = moduleInfo();
                 Assert.Equal(ResultType.kResult_NG, Steps.Run(step));
                 Assert.Equal("6020029000", NtdErrorCodeFR.LastErrorCode);
-                Assert.Single(unit.Received.Where(line => line.StartsWith("0803")));
+                Assert.Single(unit.Received, line => line.StartsWith("0803"));
                 Assert.DoesNotContain(unit.Received, line => line.StartsWith("0804"));
                 Assert.Equal("WM-FRWA-01", step.lblTop_ModuleID.Text);
             }
