@@ -32,10 +32,8 @@ namespace FR_WA.Tests
         [Fact]
         public void StationRunsOnceAndTheDebugWindowOnlyHides()
         {
-            Thread station = new Thread(Program.Main);
-            station.SetApartmentState(ApartmentState.STA);
-            station.Start();
-            FormMain main = waitFor(() => Application.OpenForms.OfType<FormMain>().FirstOrDefault(form => !form.IsDisposed));
+            Thread station;
+            FormMain main = start(out station);
             Assert.False(mutexIsFree());
 
             main.Invoke((Action)(() => ((Button)main.Controls["btnDebug"]).PerformClick()));
