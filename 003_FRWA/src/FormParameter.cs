@@ -328,13 +328,13 @@ namespace FR_WA
                     if (!ValidateParameter())
                         return;
 
-                    // If the file name is not confirmed the file is not written, but the form
-                    // still closes and the unsaved edits are discarded.
+                    // The form closes only after a confirmed save; declining the file name keeps
+                    // the form and its edits, as the save button does.
                     if (confirmNewFileName())
                     {
                         SaveFile();
+                        this.Close();
                     }
-                    this.Close();
                     break;
 
                 // No closes the form and discards the edits; setting already holds the edited

@@ -285,13 +285,13 @@ namespace FR_WA
                 MessageBoxIcon.Question);
             if (result1 == DialogResult.Yes)
             {
+                // The form closes only after a confirmed save; declining the file name keeps the
+                // form and its edits.
                 if (this.confirmNewFileName())
                 {
                     SaveFile();
+                    this.Close();
                 }
-                // The form closes even when the file name dialog is declined. In that case nothing
-                // is written.
-                this.Close();
             }
             else if (result1 == DialogResult.No)
             {

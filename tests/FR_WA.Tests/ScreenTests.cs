@@ -88,6 +88,17 @@ namespace FR_WA.Tests
                 Assert.True(form.IsDisposed);
                 Assert.Equal("Setting has been changed. Save? [Yes No Cancel]", dialogs.Seen[1]);
             }
+
+            // Yes, then no file name: the form stays with the edit.
+            form = new FormParameter(Program.clsMng.parameter, "FR_WA.prm");
+            form.Show();
+            find(form, "txtInspection_RFU_RSSIRx_Thresh_Max").Text = "-36";
+            using (new Dialogs(Dialogs.Click("Yes"), Dialogs.Click("Cancel")))
+            {
+                click(form, "btnCancel");
+            }
+            Assert.False(form.IsDisposed);
+            form.Dispose();
             Assert.Empty(Directory.GetFiles(dir));
         }
 
@@ -128,6 +139,15 @@ namespace FR_WA.Tests
             using (FormSequence form = new FormSequence(saved))
             {
                 Assert.True(((RadioButton)find(form, "rdoTestModeCHECK")).Checked);
+
+                // Back, Yes, then no file name: the form stays with the change.
+                form.Show();
+                ((CheckBox)find(form, "chkInspection_Wifi24GHz_C2_RSSIRx")).Checked = false;
+                using (new Dialogs(Dialogs.Click("Yes"), Dialogs.Click("Cancel")))
+                {
+                    click(form, "btnCancel");
+                }
+                Assert.False(form.IsDisposed);
             }
         }
 
