@@ -50,7 +50,8 @@ namespace FR_WA
                 int get_mic_amplitude_measurement_num = inspectProperty.Inspection_Sound_CheckMicCalibration_AUDIO_GetMicAmplitudeMeasurementNum_num;
 
                 // This stays false unless a pass with index 2 or more lands inside the target
-                // window. Running out of passes therefore ends in NG with code 4.
+                // window. Running out of passes therefore ends in NG with code 4, unless a
+                // function error ended the calibration.
                 bool calibResult = false;
 
                 {
@@ -291,7 +292,8 @@ namespace FR_WA
                     }
                 }
                 
-                if (!calibResult)
+                // A function error stays a function error, not a calibration NG.
+                if (!calibResult && this.sequenceResult != ResultType.kResult_FUNCERR)
                 {
                     this.sequenceResult = ResultType.kResult_NG;
                     NtdErrorCodeFR.SequenceError(

@@ -102,6 +102,10 @@ namespace FR_WA.Tests
                 Assert.Equal("6011040000", NtdErrorCodeFR.LastErrorCode);
                 Assert.Equal(1, unit.Received.Count(line => line.StartsWith("0209")));
             }
+
+            // No reply from the unit stays a function error, not a calibration NG.
+            Assert.Equal(ResultType.kResult_FUNCERR, Steps.Run(makeCalibration(2000)));
+            Assert.Equal("6011010000", NtdErrorCodeFR.LastErrorCode);
         }
 
         private static clsInspectionSoundCheckMicSensitivity sensitivity(ushort step1Max, ushort step2Max)
