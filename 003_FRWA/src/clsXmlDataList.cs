@@ -108,7 +108,7 @@ namespace FR_WA
             // 0xFFFF is the CRC seed. The result comes back through the same ref variable.
             ushort initGetValue1 = 0xFFFF;
             //CRC計算
-            crc1.CalcurateCrc16(ref initGetValue1, System.Text.Encoding.UTF8.GetBytes(xmlLast1), xmlLast1.Length);
+            crc1.CalcurateCrc16(ref initGetValue1, System.Text.Encoding.UTF8.GetBytes(xmlLast1), System.Text.Encoding.UTF8.GetByteCount(xmlLast1));
             //xml改行コード LFに  改行が無いのでタグ付けるとxmlとして無効ファイルになるので
             //xml改行コードLFならCRCは改行が2つ入るようになる
             xmlLast1 += System.Environment.NewLine;

@@ -16,16 +16,20 @@ namespace FR_WA.Tests
             new MioCRC().CalcurateCrc16(ref check, Encoding.ASCII.GetBytes("123456789"), 9);
             Assert.Equal(0x29B1, check);
 
-            clsXmlDataListDRCInformation data = new clsXmlDataListDRCInformation();
-            data.SetCommunicationModule("WLAN", "001122334455");
-            string text = data.GetXmlStringWithCRC();
-            Match match = Regex.Match(text, "^(.*)" + Environment.NewLine + Environment.NewLine + "<crc>([0-9a-f]{4})</crc>$", RegexOptions.Singleline);
-            Assert.True(match.Success, text);
-            byte[] before = Encoding.UTF8.GetBytes(match.Groups[1].Value);
-            ushort crc = 0xFFFF;
-            new MioCRC().CalcurateCrc16(ref crc, before, before.Length);
-            Assert.Equal(crc.ToString("x4"), match.Groups[2].Value);
-            Assert.Contains("encoding=\"UTF-8\"", match.Groups[1].Value);
+            // The CRC covers every UTF-8 byte, also of multibyte text.
+            foreach (string module in new[] { "WLAN", "無線LAN" })
+            {
+                clsXmlDataListDRCInformation data = new clsXmlDataListDRCInformation();
+                data.SetCommunicationModule(module, "001122334455");
+                string text = data.GetXmlStringWithCRC();
+                Match match = Regex.Match(text, "^(.*)" + Environment.NewLine + Environment.NewLine + "<crc>([0-9a-f]{4})</crc>$", RegexOptions.Singleline);
+                Assert.True(match.Success, text);
+                byte[] before = Encoding.UTF8.GetBytes(match.Groups[1].Value);
+                ushort crc = 0xFFFF;
+                new MioCRC().CalcurateCrc16(ref crc, before, before.Length);
+                Assert.Equal(crc.ToString("x4"), match.Groups[2].Value);
+                Assert.Contains("encoding=\"UTF-8\"", match.Groups[1].Value);
+            }
         }
 
         [Fact]
