@@ -251,11 +251,18 @@ namespace FR_WA
 					Logger.WriteWithDateTime("AudioInput Initialize. devId = " + inspectProperty.Inspection_Sound_CheckSpeakerOut_SelectMicforSpeakerInspectDeviceID + Environment.NewLine);
 					_input = new ZenneLin.AudioInput();
 					_input.UpdateDeviceInfo(false);
-					// Polls every 5 ms until at least one capture device is listed.
+					// Polls every 5 ms, listing the devices again, until at least one capture device
+					// is listed; after about 1 s without one the initialisation fails.
+					int waitDeviceCount = 0;
 					while (_input.DeviceInfos.Count == 0)
 					{
+						if (++waitDeviceCount > 200)
+						{
+							throw new Exception("No capture device is listed.");
+						}
 						Logger.WriteWithDateTime("Waiting. _input.DeviceInfos.Count == 0" + Environment.NewLine);
 						System.Threading.Thread.Sleep(5);
+						_input.UpdateDeviceInfo(false);
 					}
 					_input.SelectDevice(inspectProperty.Inspection_Sound_CheckSpeakerOut_SelectMicforSpeakerInspectDeviceID);
                     // Polls every 5 ms until SelectDevice has produced a capture device.
