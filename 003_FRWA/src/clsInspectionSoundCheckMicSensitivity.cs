@@ -20,8 +20,8 @@ namespace FR_WA
 
         /// <summary>
         /// Each device step runs only while sequenceResult is still OK, so the first NG or FUNCERR
-        /// skips every later step. After Entry set SKIP, nothing is sent to the device. Every path
-        /// returns false.
+        /// skips every later step but the stop of a started playback. After Entry set SKIP,
+        /// nothing is sent to the device. Every path returns false.
         /// </summary>
         public override bool Do()
         {
@@ -155,6 +155,7 @@ namespace FR_WA
                         );
                     }
                 }
+                bool isPlaySound = sequenceResult == ResultType.kResult_OK;
 
                 // Both rates share these variables, so the 32 kHz parse overwrites the 16 kHz
                 // values. A failed TryParse leaves its field at 0.
@@ -624,15 +625,16 @@ namespace FR_WA
                   }
 
             // PC : AUDIO_StopSound させる
-            if (sequenceResult == ResultType.kResult_OK)
+            if (isPlaySound)
             {
-                // Stop is sent once, after both passes, and only when everything before it passed.
+                // Stop is sent once, after both passes, whenever playback was started; its failure
+                // is reported only when everything before it passed.
                 NtdFR.F2USBCommand cmd = new NtdFR.F2USBCommand(
                         RalroRia.EnumFRCommand.AUDIO_StopSound,
                         ""
                     );
                 NtdFR.CommunicationResultF2USB result = comFR.SendCommandWithRetry(cmd);
-                if (result.totalResult == false)
+                if (result.totalResult == false && sequenceResult == ResultType.kResult_OK)
                 {
                     sequenceResult = (result.RSC == RalroRia.EnumResultStatusCode.FAIL)
                         ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
