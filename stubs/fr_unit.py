@@ -42,7 +42,7 @@ DEFAULT_VALUES = {
     "region": "J",
     "tester_version": "1.00",
     "wifi_rssi": -45,
-    "rfu_rssi": -60,
+    "rfu_rssi": -60,                # or a list: one reading a scan after MP_Init, the last repeating
     "mic_amplitude_0db": 1000,
     "mic_spread": 40,
     "mic_cal_gain": "0C",
@@ -50,6 +50,7 @@ DEFAULT_VALUES = {
     "mic_init_level": 120,
     "fail_commands": [],
     "serial_write_broken": False,   # 0807 is acknowledged but the serial is not stored
+    "time_out_commands": {},        # {"0118": N}: N frames of 0118 answered TIME_OUT, then as usual
 }
 
 CONFIG_KEYS = (
@@ -141,6 +142,8 @@ class Unit:
         self.serial_number = ""
         self.mp_channel = None
         self.mp_ssid = None
+        self.scans = 0                  # MP_StartActiveScan since MP_Init
+        self.timed_out = {}             # command -> frames answered TIME_OUT
         self.registers = {}             # F2USB REG -> DATA
         # access point state
         self.ap_ssid = None
@@ -167,7 +170,7 @@ class Unit:
             "0212": self.audio_get_mic_amplitude, "0213": self.audio_check_mic_stable_time,
             "0214": self.ok, "0215": self.ok, "0216": self.ok,
             "0217": self.audio_apply_mic_cal, "0218": self.ok,
-            "0301": self.ok, "0302": self.ok,
+            "0301": self.mp_init, "0302": self.ok,
             "0303": self.mp_set_channel, "0304": self.mp_set_ssid,
             "0305": self.mp_start_active_scan,
             "0801": self.value_reply("mac_address"),
@@ -392,6 +395,10 @@ class Unit:
         if length != len(arg) or cmd in fails or cmd not in self.handlers:
             self.reply(cmd, RSC_FAIL)
             return
+        if self.timed_out.get(cmd, 0) < int((values.get("time_out_commands") or {}).get(cmd, 0)):
+            self.timed_out[cmd] = self.timed_out.get(cmd, 0) + 1
+            self.reply(cmd, RSC_TIME_OUT)
+            return
         try:
             result = self.handlers[cmd](arg, values)
         except Exception as e:          # bad argument or bad value: FAIL, keep running
@@ -528,6 +535,10 @@ class Unit:
         return RSC_PASS, "%d#%d" % (int(values["mic_stable_time"]),
                                     int(values["mic_init_level"]))
 
+    def mp_init(self, arg, values):
+        self.scans = 0
+        return RSC_PASS, ""
+
     def mp_set_channel(self, arg, values):
         if not is_hex(arg):
             raise ValueError("channel must be hex")
@@ -541,7 +552,11 @@ class Unit:
     def mp_start_active_scan(self, arg, values):
         if (self.ap_ssid is not None and self.ap_ssid == self.mp_ssid
                 and self.ap_channel is not None and self.ap_channel == self.mp_channel):
-            return RSC_PASS, "%08X" % (int(values["rfu_rssi"]) & 0xFFFFFFFF)
+            rssi = values["rfu_rssi"]
+            if isinstance(rssi, list):
+                rssi = rssi[min(self.scans, len(rssi) - 1)]
+            self.scans += 1
+            return RSC_PASS, "%08X" % (int(rssi) & 0xFFFFFFFF)
         return RSC_FAIL, ""
 
     def ctr_write_serial(self, arg, values):

@@ -63,7 +63,7 @@ namespace FR_WA
 
             #region 初期値入力チェック
             // Every stage below runs only while the result is still kResult_OK, so the first failure
-            // skips all later stages, including MP_End.
+            // skips all later stages; MP_End is still sent once MP_Init has opened the WTR.
             if (sequenceResult == ResultType.kResult_OK)
             {
                 if (clsApController == null)
@@ -142,6 +142,7 @@ namespace FR_WA
                 }
             }
             #endregion
+            bool isOpenWTR = sequenceResult == ResultType.kResult_OK;
 
             #region セットアドレス
             if (sequenceResult == ResultType.kResult_OK)
@@ -289,6 +290,9 @@ namespace FR_WA
                         #endregion
                         else
                         {
+                            // A reading inside the limits passes the step, even after a retried
+                            // miss.
+                            sequenceResult = ResultType.kResult_OK;
                             RSSIRxOKFlag = true;
                         }
 
@@ -310,8 +314,9 @@ namespace FR_WA
             #endregion
 
             #region WTRの終了
-            // MP_End is sent only if everything before it passed.
-            if (sequenceResult == ResultType.kResult_OK)
+            // MP_End is sent whenever MP_Init opened the WTR; its failure is reported only when
+            // everything before it passed.
+            if (isOpenWTR)
             {
                 F2USBCommand command2 = new F2USBCommand(
                 RalroRia.EnumFRCommand.MP_End,
@@ -319,7 +324,7 @@ namespace FR_WA
 
                 CommunicationResultF2USB result = comFR.SendCommandWithRetry(command2);
 
-                if (result.totalResult != true)
+                if (result.totalResult != true && sequenceResult == ResultType.kResult_OK)
                 {
                     sequenceResult = result.RSC == RalroRia.EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
 

@@ -40,8 +40,7 @@ namespace FR_WA
             if (sequenceResult == ResultType.kResult_OK)
             {
                 // The checks in this block run only when the step starts OK. A step entered
-                // already failed skips them, yet still reaches the config reads and the RSSI
-                // command below.
+                // already failed skips them, yet still reaches the config reads below.
                 if (ntdUDP == null) 
                 { 
                     Logger.WriteWithDateTime("[ERROR] ntdUDP == null" + Environment.NewLine);
@@ -230,6 +229,8 @@ namespace FR_WA
                     }
                     else
                     {
+                        // A reply after a failed attempt makes the retried test count.
+                        sequenceResult = ResultType.kResult_OK;
                         responseArgumentHex = resultS1.responseArgument;
                         // The argument is expected as "received#total". Without a '#', no rate is
                         // computed, and no rate is stored or written to the summary. The sequence
@@ -251,9 +252,10 @@ namespace FR_WA
                             catch (Exception ex)
                             {
                                 Logger.WriteWithDateTime("Rx Error Rate Calc Error : " + ex.Message + Environment.NewLine);
-                                // A parse failure is logged and stored as 0 % loss, so it is
-                                // indistinguishable from a perfect run in the summary.
+                                // A parse failure is a function error; the 0 % stored with it is
+                                // no measurement.
                                 packetErrorRate = 0;
+                                sequenceResult = ResultType.kResult_FUNCERR;
                             }
                             if (Wifi24GHz_C == 1)
                             {
@@ -296,46 +298,48 @@ namespace FR_WA
             }
 
             string responseArgumentRssi = "";
-            Logger.WriteWithDateTime("Get CTR RSSI Value after CTR TestRx." + Environment.NewLine);
-            F2USBCommand writePacketCommand1 = new F2USBCommand(EnumFRCommand.ATH_GetRSSI, "");
-            CommunicationResultF2USB result1 = comFR.SendCommandWithRetry(writePacketCommand1);
-            // The RSSI read is not guarded by sequenceResult. It runs even after a failed receive
-            // test, and a failure here overwrites the earlier result.
-            if (result1.totalResult == false)
+            // The RSSI is read only after a passed receive test.
+            if (sequenceResult == ResultType.kResult_OK)
             {
-                sequenceResult = result1.RSC == EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
-                if (Wifi24GHz_C == 1)
+                Logger.WriteWithDateTime("Get CTR RSSI Value after CTR TestRx." + Environment.NewLine);
+                F2USBCommand writePacketCommand1 = new F2USBCommand(EnumFRCommand.ATH_GetRSSI, "");
+                CommunicationResultF2USB result1 = comFR.SendCommandWithRetry(writePacketCommand1);
+                if (result1.totalResult == false)
                 {
-                    NtdErrorCodeFR.SequenceError(
-                        22,
-                        2,
-                        result1.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
-                        result1.RSC == EnumResultStatusCode.FAIL ? result1.responseArgument.Length : 0,
-                        "RSC = " + result1.RSC);
+                    sequenceResult = result1.RSC == EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
+                    if (Wifi24GHz_C == 1)
+                    {
+                        NtdErrorCodeFR.SequenceError(
+                            22,
+                            2,
+                            result1.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                            result1.RSC == EnumResultStatusCode.FAIL ? result1.responseArgument.Length : 0,
+                            "RSC = " + result1.RSC);
+                    }
+                    else if (Wifi24GHz_C == 2)
+                    {
+                        NtdErrorCodeFR.SequenceError(
+                            32,
+                            2,
+                            result1.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                            result1.RSC == EnumResultStatusCode.FAIL ? result1.responseArgument.Length : 0,
+                            "RSC = " + result1.RSC);
+                    }
+                    else if (Wifi24GHz_C == 3)
+                    {
+                        NtdErrorCodeFR.SequenceError(
+                            42,
+                            2,
+                            result1.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                            result1.RSC == EnumResultStatusCode.FAIL ? result1.responseArgument.Length : 0,
+                            "RSC = " + result1.RSC);
+                    }
                 }
-                else if (Wifi24GHz_C == 2)
+                else
                 {
-                    NtdErrorCodeFR.SequenceError(
-                        32,
-                        2,
-                        result1.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
-                        result1.RSC == EnumResultStatusCode.FAIL ? result1.responseArgument.Length : 0,
-                        "RSC = " + result1.RSC);
+                    Logger.WriteWithDateTime("result.responseArgument = " + result1.responseArgument + Environment.NewLine);
+                    responseArgumentRssi = result1.responseArgument;
                 }
-                else if (Wifi24GHz_C == 3)
-                {
-                    NtdErrorCodeFR.SequenceError(
-                        42,
-                        2,
-                        result1.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
-                        result1.RSC == EnumResultStatusCode.FAIL ? result1.responseArgument.Length : 0,
-                        "RSC = " + result1.RSC);
-                }
-            }
-            else
-            {
-                Logger.WriteWithDateTime("result.responseArgument = " + result1.responseArgument + Environment.NewLine);
-                responseArgumentRssi = result1.responseArgument;
             }
 
             //threshold check
@@ -452,9 +456,13 @@ namespace FR_WA
                 }
                 else
                 {
-                    // When the sequence is not OK, the logged RSSI is forced to "0". The summary
-                    // keeps whatever it held before.
-                    responseArgumentRssi = "0";
+                    // When the sequence was not OK before any check ran, the logged RSSI is
+                    // forced to "0"; a checked value that missed is kept. The summary keeps
+                    // whatever it held before.
+                    if (status3 == "")
+                    {
+                        responseArgumentRssi = "0";
+                    }
                     continue;
                 }
             }
@@ -498,9 +506,8 @@ namespace FR_WA
             if (sequenceResult == ResultType.kResult_OK)
             {
                 // The start time is sent as local time in the form date#time, for example
-                // "2024/05/01#09:30". DateTime formatting uses the current culture's date
-                // separator in place of '/', unless the culture uses '/'.
-                string responseArgumentWithCmd = DateTime.Now.ToString("yyyy/MM/dd#HH:mm");
+                // "2024/05/01#09:30", with '/' and ':' whatever the PC's culture.
+                string responseArgumentWithCmd = DateTime.Now.ToString("yyyy/MM/dd#HH:mm", System.Globalization.CultureInfo.InvariantCulture);
                 F2USBCommand command = new F2USBCommand(EnumFRCommand.TESTER_SetTime, responseArgumentWithCmd);
                 CommunicationResultF2USB result = comFR.SendCommandWithRetry(command);
 

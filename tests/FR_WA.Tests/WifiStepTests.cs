@@ -54,6 +54,12 @@ namespace FR_WA.Tests
                 Assert.Equal("6022030000", NtdErrorCodeFR.LastErrorCode);
 
                 Assert.Equal(ResultType.kResult_FUNCERR, Steps.Run(rssiRx(false, -75, -20)));
+
+                // The first receive test times out; the retry passes.
+                unit.Set("time_out_commands", "{\"0118\": 1}");
+                clsInspectionWifi24GHzRSSIRx retried = rssiRx(true, -75, -20);
+                retried.InspectRetry_num = 1;
+                Assert.Equal(ResultType.kResult_OK, Steps.Run(retried));
             }
         }
 
@@ -151,6 +157,10 @@ namespace FR_WA.Tests
                 Assert.Equal(ResultType.kResult_NG, Steps.Run(rfu(controller, -50)));
                 Assert.Equal(3, unit.Received.Count(line => line.StartsWith("0305")) - 1);
                 Assert.Equal("6050050000", NtdErrorCodeFR.LastErrorCode);
+
+                // A miss, then a reading inside the limits on the retry
+                unit.Set("rfu_rssi", "[-60, -40]");
+                Assert.Equal(ResultType.kResult_OK, Steps.Run(rfu(controller, -50)));
 
                 Assert.Equal(ResultType.kResult_FUNCERR, Steps.Run(rfu(null, -80)));
             }
