@@ -81,13 +81,14 @@ namespace ZenneLin
 					{
 						num5 = num;
 					}
-					str += "S1";
-					num4 = 2 + num5 + 1;
+					// Addresses above 64 KiB take an S2 record with a three-byte address.
+					bool isS2 = num2 > 0xFFFF;
+					str += isS2 ? "S2" : "S1";
+					num4 = (isS2 ? 3 : 2) + num5 + 1;
 					str += $"{num4:X2}";
 					num3 += num4;
-					// Only four hex digits are written, so images above 64 KiB produce addresses
-					// that no longer fit an S1 record.
-					str += $"{num2:X4}";
+					str += isS2 ? $"{num2:X6}" : $"{num2:X4}";
+					num3 += (num2 >> 16) & 0xFF;
 					num3 += (num2 >> 8) & 0xFF;
 					num3 += num2 & 0xFF;
 					for (int i = 0; i < num5; i++)
