@@ -64,9 +64,8 @@ namespace WeldaRa
             RalroRia.EnumDRCCommand iCommand;
             int iSendDataCount = 0;
             string strResult = "";
-            // The upper bound is inclusive, so an address exactly at EEPROM start plus size is
-            // still routed to EEPROM.
-            if ((iReceiveAddress >= this.iEEPROM_Address) && (iReceiveAddress <= (this.iEEPROM_Address + this.iEEPROM_Size)))
+            // The upper bound is exclusive, so the first address past the EEPROM is a NOR read.
+            if ((iReceiveAddress >= this.iEEPROM_Address) && (iReceiveAddress < (this.iEEPROM_Address + this.iEEPROM_Size)))
             {
                 iCommand = RalroRia.EnumDRCCommand.SEND_EEPROM_DATA;
                 // From here on the address is an offset from the EEPROM start, and the S0 check
