@@ -19,17 +19,13 @@ namespace WeldaRa
             }
             else
             {
-                var checkSum = MileNixUtil.Check_CheckSumStatus(_strResponseString);
-                result.ResponseCheckSumStatus = checkSum;
+                result.ResponseCheckSumStatus = MileNixUtil.Check_CheckSumStatus(_strResponseString);
 
-                var commandID = MileNixUtil.Check_ResponseCommandIDStatus(_strResponseString, _sendCommandID);
-                result.ResponseCommandIDStatus = commandID;
+                result.ResponseCommandIDStatus = MileNixUtil.Check_ResponseCommandIDStatus(_strResponseString, _sendCommandID);
 
-                var commandArgumentLength = MileNixUtil.Check_ResponseCommandArgumentLengthStatus(_strResponseString);
-                result.ResponseCommandArgumentLengthStatus = commandArgumentLength;
+                result.ResponseCommandArgumentLengthStatus = MileNixUtil.Check_ResponseCommandArgumentLengthStatus(_strResponseString);
 
-                var resultStatus = MileNixUtil.Check_ResultStatusCode(_strResponseString);
-                result.RSC = resultStatus;
+                result.RSC = MileNixUtil.Check_ResultStatusCode(_strResponseString);
             }
 
             return result;
@@ -39,25 +35,25 @@ namespace WeldaRa
         private static String GenerateStringFromResultCheckSum(RalroRia.CommunicationResult result)
         {
             return "CheckSum [" + Enum.GetName(typeof(RalroRia.EnumResponseCheckSumStatus),
-                    ((RalroRia.EnumResponseCheckSumStatus)result.ResponseCheckSumStatus).GetHashCode()) + "]";
+                    result.ResponseCheckSumStatus.GetHashCode()) + "]";
         }
 
         private static String GenerateStringFromResultResponseCommandID(RalroRia.CommunicationResult result)
         {
             return "ResCmdID [" + Enum.GetName(typeof(RalroRia.EnumResponseCommandIDStatus),
-                ((RalroRia.EnumResponseCommandIDStatus)result.ResponseCommandIDStatus).GetHashCode()) + "]";
+                result.ResponseCommandIDStatus.GetHashCode()) + "]";
         }
 
         private static String GenerateStringFromResultArgumentLength(RalroRia.CommunicationResult result)
         {
             return "ArgLen [" + Enum.GetName(typeof(RalroRia.EnumResponseCommandArgumentLengthStatus),
-                ((RalroRia.EnumResponseCommandArgumentLengthStatus)result.ResponseCommandArgumentLengthStatus).GetHashCode()) + "]";
+                result.ResponseCommandArgumentLengthStatus.GetHashCode()) + "]";
         }
 
         private static String GenerateStringFromResultRSC(RalroRia.CommunicationResult result)
         {
             return "RSC [" + Enum.GetName(typeof(RalroRia.EnumResultStatusCode),
-                    ((RalroRia.EnumResultStatusCode)result.RSC).GetHashCode()) + "]";
+                    result.RSC.GetHashCode()) + "]";
         }
 
         public static string GenerateStringFromResult(RalroRia.CommunicationResult result)
@@ -78,10 +74,10 @@ namespace WeldaRa
                 // Response layout: 4-character checksum, 6-character command ID, 2-character
                 // argument length, then the argument. Input that is too short goes to the catch
                 // and gives Fail, not Fail_NG.
-                string checkSum = targetStr.Substring(0, 4);
+                string checkSum = targetStr.Substring(0, RalroRia.LENGTH_CHECK_SUM);
                 // The checksum covers everything after the first 4 characters and is compared in
                 // uppercase.
-                return (checkSum == CalvevoCalc.CalcCheckSum(targetStr.Substring(4)).ToUpper())
+                return (checkSum == CalvevoCalc.CalcCheckSum(targetStr.Substring(RalroRia.LENGTH_CHECK_SUM)).ToUpper())
                     ? RalroRia.EnumResponseCheckSumStatus.None
                     : RalroRia.EnumResponseCheckSumStatus.Fail_NG;
             }
@@ -96,7 +92,7 @@ namespace WeldaRa
         {
             try
             {
-                string resCmd = strResponseCommnad.Substring(4, 6);
+                string resCmd = strResponseCommnad.Substring(RalroRia.LENGTH_CHECK_SUM, RalroRia.LENGTH_RESPONSE_COMMAND);
                 int intResCmd = Int32.Parse(resCmd, System.Globalization.NumberStyles.HexNumber);
                 // The response ID is the sent ID plus 0xA00000. For example, a sent ID of 0x000123
                 // comes back as A00123.
@@ -132,11 +128,11 @@ namespace WeldaRa
         {
             try
             {
-                string lengthByte = targetStr.Substring(10, 2);
+                string lengthByte = targetStr.Substring(RalroRia.LENGTH_TO_ARGUMENT_LENGTH_IN_RESPONSE_STRING, RalroRia.LENGTH_RESPONSE_COMMAND_ARGUMENT_LENGTH);
                 int intLength = Int32.Parse(lengthByte, System.Globalization.NumberStyles.HexNumber);
                 // The declared length counts characters of everything after offset 12, and that
                 // includes the two RSC characters.
-                string targetResponse = targetStr.Substring(12, targetStr.Length - 12);
+                string targetResponse = targetStr.Substring(RalroRia.LENGTH_TO_RSC_IN_RESPONSE_STRING, targetStr.Length - RalroRia.LENGTH_TO_RSC_IN_RESPONSE_STRING);
 
                 return (intLength == targetResponse.Length)
                        ? RalroRia.EnumResponseCommandArgumentLengthStatus.None
@@ -155,7 +151,7 @@ namespace WeldaRa
             int intRsc;
             try
             {
-                string strRsc = targetStr.Substring(12, 2);
+                string strRsc = targetStr.Substring(RalroRia.LENGTH_TO_RSC_IN_RESPONSE_STRING, RalroRia.LENGTH_RSC);
                 // The RSC is parsed as a decimal value, not hex. Only 00 to 03 map to a status,
                 // and anything else gives Fail.
                 intRsc = Int32.Parse(strRsc);
@@ -195,7 +191,7 @@ namespace WeldaRa
             {
                 // The data field starts after the checksum, ID, length and RSC, which take 14
                 // characters.
-                strDataField = targetStr.Substring(14, targetStr.Length - 14);
+                strDataField = targetStr.Substring(RalroRia.LENGTH_TO_ARGUMENT_IN_RESPONSE_STRING, targetStr.Length - RalroRia.LENGTH_TO_ARGUMENT_IN_RESPONSE_STRING);
             }
             catch
             {
@@ -308,10 +304,10 @@ namespace WeldaRa
             String responseString = "";
             #endregion
             #region コマンドから送信用データを作成
-            String strCommandID = CalvevoCalc.ConvertIntegerToStringWithZeroAsHex(_sendCommandID.GetHashCode(), 6);
+            String strCommandID = CalvevoCalc.ConvertIntegerToStringWithZeroAsHex(_sendCommandID.GetHashCode(), RalroRia.LENGTH_SEND_COMMAND);
             // The length field is two hex digits, so it can only express arguments up to 255
             // characters.
-            String strLength = CalvevoCalc.ConvertIntegerToStringWithZeroAsHex(_sendArgument.Length, 2);
+            String strLength = CalvevoCalc.ConvertIntegerToStringWithZeroAsHex(_sendArgument.Length, RalroRia.LENGTH_SEND_COMMAND_ARGUMENT_LENGTH);
 
             String sendCommandString = strCommandID + strLength + _sendArgument;
             #endregion

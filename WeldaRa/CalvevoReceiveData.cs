@@ -46,16 +46,16 @@ namespace WeldaRa
             //---------------------------------------
             // 制御用データ処理
             //---------------------------------------
-            double d = (double)iReceiveSize / 4096d;
+            double d = (double)iReceiveSize / RalroRia.MAX_TRANSFER_DATA_SIZE;
             // Number of 4096-byte chunks, counting a partial last chunk. For 10000 bytes d is
             // about 2.44, so there are 3 chunks: two full ones and one of 1808 bytes.
             int iCount = (int)(Math.Ceiling(d));
-            // Number of full 4096-byte chunks. Any chunk at index iTransferCount or above is the
+            // Number of full 4096-byte chunks. Any chunk at index iFullChunkCount or above is the
             // remainder chunk of iModByte bytes.
-            int iTransferCount = (int)(Math.Floor(d));
+            int iFullChunkCount = (int)(Math.Floor(d));
             // Size of the last partial chunk. It is zero when the size is a multiple of 4096, and
-            // then iCount equals iTransferCount and no remainder chunk is sent.
-            int iModByte = iReceiveSize % 4096;
+            // then iCount equals iFullChunkCount and no remainder chunk is sent.
+            int iModByte = iReceiveSize % RalroRia.MAX_TRANSFER_DATA_SIZE;
 
             //受信データサイズ分のバッファを作成
             baReceiveData = new byte[iReceiveSize];
@@ -83,9 +83,9 @@ namespace WeldaRa
             for (int i = 0; i < iCount; i++)
             {
                 //送信データサイズを作成
-                if (i < iTransferCount)
+                if (i < iFullChunkCount)
                 {
-                    iSendDataCount = 4096;
+                    iSendDataCount = RalroRia.MAX_TRANSFER_DATA_SIZE;
                 }
                 else
                 {
@@ -118,12 +118,12 @@ namespace WeldaRa
                         // the chunk start address, and it is compared with the request below.
                         if (GarteTra.textHexToBinary(strResult, ref data, ref fileName) == true)
                         {
-                            string sTemp = String.Format("{0,0:X8}", iReceiveAddress);
-                            string sTemp2 = MioUtility.ConvertBytesToStr(fileName, MioUtility.ByteSize.Byte0).Replace(".bin", "");
+                            string sRequestAddress = String.Format("{0,0:X8}", iReceiveAddress);
+                            string sS0Address = MioUtility.ConvertBytesToStr(fileName, MioUtility.ByteSize.Byte0).Replace(".bin", "");
                             // The chunk is accepted only when both the echoed address and the byte
                             // count match the request. Otherwise bytes from a stale or misaligned
                             // reply could land at the wrong offset.
-                            if (sTemp == sTemp2 && iSendDataCount == data.Length)
+                            if (sRequestAddress == sS0Address && iSendDataCount == data.Length)
                             {
                                 //---------------------------------------
                                 // 全体通信データ→全体受信データ
@@ -133,7 +133,7 @@ namespace WeldaRa
                                     // The destination offset comes from the chunk index, not from
                                     // the address, so the buffer always starts at index 0 whatever
                                     // the device address is.
-                                    baReceiveData[i * 4096 + k] = data[k];
+                                    baReceiveData[i * RalroRia.MAX_TRANSFER_DATA_SIZE + k] = data[k];
                                 }
                                 // Leaves the retry loop with totalResult true, so the check below
                                 // lets the next chunk proceed.
@@ -141,9 +141,9 @@ namespace WeldaRa
                             }
                             else
                             {
-                                Logger.WriteWithDateTime("ERROR: Receive data the requested data is different. Request address = " + sTemp
+                                Logger.WriteWithDateTime("ERROR: Receive data the requested data is different. Request address = " + sRequestAddress
                                                + " Request size = " + iSendDataCount
-                                               + " Receive data S0Record = " + sTemp2
+                                               + " Receive data S0Record = " + sS0Address
                                                + " Receive data size = " + data.Length + Environment.NewLine);
 
                                 res.isDifferentReceiveDataRequestedData = true;
@@ -282,8 +282,8 @@ namespace WeldaRa
         {
             // The low nibble of the enum value is the element width in bytes. Trailing bytes that
             // do not fill a whole element are dropped.
-            int iBack = datatype.GetHashCode() & 0x000F;
-            int iCount = baSrc.Length / iBack;
+            int iElementSize = datatype.GetHashCode() & 0x000F;
+            int iCount = baSrc.Length / iElementSize;
 
             bool blIsBigEndian = false;
             switch (datatype)
@@ -296,10 +296,10 @@ namespace WeldaRa
             }
 
             saResult = new string[iCount];
-            byte[] ba = new byte[iBack];
+            byte[] ba = new byte[iElementSize];
             for (int i = 0; i < iCount; i++)
             {
-                Array.Copy(baSrc, iBack * i, ba, 0, iBack);
+                Array.Copy(baSrc, iElementSize * i, ba, 0, iElementSize);
                 if (blIsBigEndian == true)
                 {
                     // Big-endian elements are reversed so that every result string reads the same

@@ -204,7 +204,7 @@ namespace WeldaRa
 			/// Seventy bytes, the same as SET_LOG_MESSAGE_MAXLENGTH, so a message cut to that limit
 			/// fills this field exactly.
 			/// </summary>
-			public byte[] message = new byte[70];
+			public byte[] message = new byte[SET_LOG_MESSAGE_MAXLENGTH];
 			public byte[] crc = new byte[4];
 
 			/// <summary>
