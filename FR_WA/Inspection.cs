@@ -26,14 +26,14 @@ namespace FR_WA
 				sequenceResult = ResultType.kResult_FUNCERR;
 			}
 
-			string targetSetterialNumber = "";
+			string targetSerialNumber = "";
 			if(sequenceResult == ResultType.kResult_OK)
 			{
 				// The unit is given the scanned serial without its last character, e.g. "ABC1234X"
 				// is written as "ABC1234". The empty check above keeps Length-1 from going
 				// negative here.
-				targetSetterialNumber = inspectProperty.SerialNo.Substring(0, inspectProperty.SerialNo.Length-1);
-				F2USBCommand command = new F2USBCommand(RalroRia.EnumFRCommand.CTR_WriteSerialNumber, targetSetterialNumber);
+				targetSerialNumber = inspectProperty.SerialNo.Substring(0, inspectProperty.SerialNo.Length-1);
+				F2USBCommand command = new F2USBCommand(RalroRia.EnumFRCommand.CTR_WriteSerialNumber, targetSerialNumber);
 				CommunicationResultF2USB response = comFR.SendCommandWithRetry(command);
 				if (response.totalResult == false)
 				{
@@ -69,9 +69,9 @@ namespace FR_WA
 				// The trimmed scan is compared with what the unit returns. This is reached only
 				// when both the write and the read succeeded, so an empty read-back here is a real
 				// mismatch.
-				if (targetSetterialNumber != settedSerialNumber)
+				if (targetSerialNumber != settedSerialNumber)
 				{
-					string extendErrorString = "[NG] Unmatch Serial Number. Scan Serial No = [" + targetSetterialNumber + 
+					string extendErrorString = "[NG] Unmatch Serial Number. Scan Serial No = [" + targetSerialNumber + 
 						"] getSerialNumber = [" + settedSerialNumber + "]";
 					NtdErrorCodeFR.SequenceError(2, 02, (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR, 0, extendErrorString);
 					sequenceResult = ResultType.kResult_NG;
@@ -300,8 +300,8 @@ namespace FR_WA
 			if (sequenceResult == ResultType.kResult_OK)
 			{
 				string waveDataPath = ConfigurationSettings.AppSettings["Inspection_Sound_CheckSpeakerOut_WaveDataPath"] + "\\" + dtNow.ToString("yyyyMMdd");
-				string waveDataFileName = Environment.MachineName + "_" + inspectProperty.SerialNo + "_FFT_" + inspectProperty.Inspection_Sound_CheckSpeakerOut_FFTDataSeprate_msec.ToString() + "_" + inspectProperty.Inspection_Sound_CheckSpeakerOut_FFTDataSeprate_num.ToString() + "_" + inspectProperty.MacAddress + dtNow.ToString("yyyyMMdd_HHmmss") + ".log";
-				string waveDataFilePathLog = waveDataPath + "\\" + waveDataFileName;
+				string fftLogFileName = Environment.MachineName + "_" + inspectProperty.SerialNo + "_FFT_" + inspectProperty.Inspection_Sound_CheckSpeakerOut_FFTDataSeprate_msec.ToString() + "_" + inspectProperty.Inspection_Sound_CheckSpeakerOut_FFTDataSeprate_num.ToString() + "_" + inspectProperty.MacAddress + dtNow.ToString("yyyyMMdd_HHmmss") + ".log";
+				string fftLogFilePath = waveDataPath + "\\" + fftLogFileName;
 
 				Logger.WriteWithDateTime("StartCapture. " + Environment.NewLine);
 				waveData = new WaveData();
@@ -327,7 +327,7 @@ namespace FR_WA
 
 				if (inspectProperty.Inspection_Sound_CheckSpeakerOut_IsOuputFFTLOG == true)
 				{
-					CalcFFT.outputLogFile(fftResultList, waveDataFilePathLog);
+					CalcFFT.outputLogFile(fftResultList, fftLogFilePath);
 				}
 
 				Logger.WriteWithDateTime(" Done." + Environment.NewLine);
@@ -438,25 +438,25 @@ namespace FR_WA
 
 					//IOSSPの集計方法に変更
 					//この人たちソートしてから平均値出してた。。。
-					double ave_IOSSP = 0;
+					double sum_IOSSP = 0;
 					// After sorting, the 10 values around the middle are averaged: indices
 					// middle-5 to middle+4. E.g. 30 values give middle 15, so indices 10–19 are
 					// used. With fewer than 10 values (middle < 5), all of them are averaged.
 					targeValues.Sort();
 					int middle_num = targeValues.Count / 2;
-					int error = 5;
+					int halfWindow = 5;
 
-					if (middle_num >= error)
+					if (middle_num >= halfWindow)
 					{
-						int startIndex = middle_num - error;
-						int endIndex = middle_num + error;
+						int startIndex = middle_num - halfWindow;
+						int endIndex = middle_num + halfWindow;
 
 						for (int index = startIndex; index < endIndex; index++)
 						{
-							ave_IOSSP += targeValues[index];
+							sum_IOSSP += targeValues[index];
 						}
 
-						targetDBAverage = ave_IOSSP / (endIndex - startIndex);
+						targetDBAverage = sum_IOSSP / (endIndex - startIndex);
 						
 					}
 					else
@@ -488,14 +488,14 @@ namespace FR_WA
 					string extendErrorString = "[Step1] Target Hz does not come with the target range. Diff with reference = " + (targetDBAverage - inspectProperty.Inspection_Sound_CheckSpeakerOut_Step1InspectReferenceDb_db);
 					sequenceResult = ResultType.kResult_NG;
 					resultString += Environment.NewLine + "(L)";
-					NtdErrorCodeFR.SequenceError(13, 03, (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR, 0, extendErrorString);
+					NtdErrorCodeFR.SequenceError(13, 03, (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR, (int)NtdErrCode.EnumErrorCodeAAAnalog.ERRORTYPE_AA_ANALOG_STEP1, extendErrorString);
 				}
 				if (targetDBAverage > inspectProperty.Inspection_Sound_CheckSpeakerOut_Step1InspectReferenceDb_db + inspectProperty.Inspection_Sound_CheckSpeakerOut_Step1InspectThreshPermissibleRangeDb_db)
 				{
 					string extendErrorString = "[Step1] Target Hz does not come with the target range. Diff with reference = " + (targetDBAverage - inspectProperty.Inspection_Sound_CheckSpeakerOut_Step1InspectReferenceDb_db);
 					sequenceResult = ResultType.kResult_NG;
 					resultString += Environment.NewLine + "(H)";
-					NtdErrorCodeFR.SequenceError(13, 03, (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR, 0, extendErrorString);
+					NtdErrorCodeFR.SequenceError(13, 03, (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR, (int)NtdErrCode.EnumErrorCodeAAAnalog.ERRORTYPE_AA_ANALOG_STEP1, extendErrorString);
 				}
 
 				// The Step2 limits apply only in QC mode. They are recorded with 1 instead of 0 in
@@ -507,14 +507,14 @@ namespace FR_WA
 						string extendErrorString = "[Step2] Target Hz does not come with the target range. Diff with reference = " + (targetDBAverage - inspectProperty.Inspection_Sound_CheckSpeakerOut_Step2InspectReferenceDb_db);
 						sequenceResult = ResultType.kResult_NG;
 						resultString += Environment.NewLine + "(L)";
-						NtdErrorCodeFR.SequenceError(13, 03, (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR, 1, extendErrorString);
+						NtdErrorCodeFR.SequenceError(13, 03, (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR, (int)NtdErrCode.EnumErrorCodeAAAnalog.ERRORTYPE_AA_ANALOG_STEP2, extendErrorString);
 					}
 					if (targetDBAverage > inspectProperty.Inspection_Sound_CheckSpeakerOut_Step2InspectReferenceDb_db + inspectProperty.Inspection_Sound_CheckSpeakerOut_Step2InspectThreshPermissibleRangeDb_db)
 					{
 						string extendErrorString = "[Step2] Target Hz does not come with the target range. Diff with reference = " + (targetDBAverage - inspectProperty.Inspection_Sound_CheckSpeakerOut_Step2InspectReferenceDb_db);
 						sequenceResult = ResultType.kResult_NG;
 						resultString += Environment.NewLine + "(H)";
-						NtdErrorCodeFR.SequenceError(13, 03, (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR, 1, extendErrorString);
+						NtdErrorCodeFR.SequenceError(13, 03, (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR, (int)NtdErrCode.EnumErrorCodeAAAnalog.ERRORTYPE_AA_ANALOG_STEP2, extendErrorString);
 					}
 				}
 			}

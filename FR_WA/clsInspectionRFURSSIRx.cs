@@ -88,7 +88,7 @@ namespace FR_WA
                     var ErrorMessage = "[ERROR] Can not connected ap.";
                     sequenceResult = ResultType.kResult_FUNCERR;
                     NtdErrorCodeFR.SequenceError(50,
-                    (UInt16)0,
+                    0,
                     0,
                     0,
                     ErrorMessage);
@@ -131,13 +131,13 @@ namespace FR_WA
                     // otherwise both are 0. The second argument numbers the stage: 0 connect, 1
                     // MP_Init, 2 MP_SetSSID, 3 MP_SetChannel, 4 MP_StartActiveScan, 5 threshold, 6 MP_End.
                     NtdErrorCodeFR.SequenceError(50,
-                    (UInt16)1,
+                    1,
                     result.RSC == RalroRia.EnumResultStatusCode.FAIL ?
-                        (Int16)9 :
-                        (Int16)0,
+                        (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG :
+                        (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
                     result.RSC == RalroRia.EnumResultStatusCode.FAIL ?
-                        (Int32)result.responseArgument.Length :
-                        (Int32)0,
+                        result.responseArgument.Length :
+                        0,
                     "RSC = " + result.RSC);
                 }
             }
@@ -148,11 +148,9 @@ namespace FR_WA
             if (sequenceResult == ResultType.kResult_OK)
             {
                 // The AP SSID is the value sent as the MP_SetSSID argument.
-                var adress = Program.clsMngApp.application.AP_SSID.get();
-
                 F2USBCommand command = new F2USBCommand(
                 RalroRia.EnumFRCommand.MP_SetSSID,
-                adress);
+                Program.clsMngApp.application.AP_SSID.get());
 
                 CommunicationResultF2USB result = comFR.SendCommandWithRetry(command);
 
@@ -161,13 +159,13 @@ namespace FR_WA
                     sequenceResult = result.RSC == RalroRia.EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
 
                     NtdErrorCodeFR.SequenceError(50,
-                    (UInt16)2,
+                    2,
                     result.RSC == RalroRia.EnumResultStatusCode.FAIL ?
-                        (Int16)9 :
-                        (Int16)0,
+                        (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG :
+                        (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
                     result.RSC == RalroRia.EnumResultStatusCode.FAIL ?
-                        (Int32)result.responseArgument.Length :
-                        (Int32)0,
+                        result.responseArgument.Length :
+                        0,
                     "RSC = " + result.RSC);
                 }
             }
@@ -192,13 +190,13 @@ namespace FR_WA
                     sequenceResult = result.RSC == RalroRia.EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
 
                     NtdErrorCodeFR.SequenceError(50,
-                    (UInt16)3,
+                    3,
                     result.RSC == RalroRia.EnumResultStatusCode.FAIL ?
-                        (Int16)9 :
-                        (Int16)0,
+                        (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG :
+                        (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
                     result.RSC == RalroRia.EnumResultStatusCode.FAIL ?
-                        (Int32)result.responseArgument.Length :
-                        (Int32)0,
+                        result.responseArgument.Length :
+                        0,
                     "RSC = " + result.RSC);
                 }
             }
@@ -216,7 +214,7 @@ namespace FR_WA
                 {
                     // The receive timeout is read from app settings on every pass. If the key is
                     // missing, Convert.ToInt32 of null gives 0.
-                    var CallBackTimeOut = Convert.ToInt32(ConfigurationSettings.AppSettings["MP_StartActiveScan_WAIT_RECEIVED_FROM_CTR"]);
+                    var receiveTimeOut = Convert.ToInt32(ConfigurationSettings.AppSettings["MP_StartActiveScan_WAIT_RECEIVED_FROM_CTR"]);
 
                     F2USBCommand command = new F2USBCommand(
                     RalroRia.EnumFRCommand.MP_StartActiveScan,
@@ -224,28 +222,26 @@ namespace FR_WA
 
                     // Unlike the other commands, this one passes explicit loop wait, callback
                     // timeout, receive timeout and retry limit.
-                    CommunicationResultF2USB result = comFR.SendCommandWithRetry(command, inspectProperty.COMMAND_LOOP_WAIT, inspectProperty.CALLBACK_TIME_OUT, CallBackTimeOut, inspectProperty.CommandRetryLimit);
+                    CommunicationResultF2USB result = comFR.SendCommandWithRetry(command, inspectProperty.COMMAND_LOOP_WAIT, inspectProperty.CALLBACK_TIME_OUT, receiveTimeOut, inspectProperty.CommandRetryLimit);
 
                     if (result.totalResult != true)
                     {
                         sequenceResult = result.RSC == RalroRia.EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
 
                         NtdErrorCodeFR.SequenceError(50,
-                        (UInt16)4,
+                        4,
                         result.RSC == RalroRia.EnumResultStatusCode.FAIL ?
-                            (Int16)9 :
-                            (Int16)0,
+                            (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG :
+                            (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
                         result.RSC == RalroRia.EnumResultStatusCode.FAIL ?
-                            (Int32)result.responseArgument.Length :
-                            (Int32)0,
+                            result.responseArgument.Length :
+                            0,
                         "RSC = " + result.RSC);
                     }
                     else
                     {
-                        var RFU_RSSIRx_dBResult = result.responseArgument;
-
                         //IDS_F2_(RFU_RSSIRx_dB)_LABEL
-                        double RFU_RSSIRx_dB_Value = Convert.ToInt32(RFU_RSSIRx_dBResult, 16);
+                        double RFU_RSSIRx_dB_Value = Convert.ToInt32(result.responseArgument, 16);
 
                         #region RSSI MIN基準値判定
                         // Equal to a limit counts as within range, since only strict less-than and
@@ -254,17 +250,17 @@ namespace FR_WA
                         {
                             // The difference is negative when the reading is below the minimum.
                             // For example, a reading of -70 with a minimum of -65 gives -5.
-                            var dffValue = (RFU_RSSIRx_dB_Value - RFU_RSSIRx_Thresh_Min);
-                            var MessageText = "[NG] RSSI min threshold over. Diff with threshold min = " + dffValue;
+                            var diffValue = (RFU_RSSIRx_dB_Value - RFU_RSSIRx_Thresh_Min);
+                            var MessageText = "[NG] RSSI min threshold over. Diff with threshold min = " + diffValue;
                             sequenceResult = ResultType.kResult_NG;
                             NtdErrorCodeFR.SequenceError(50,
-                            (UInt16)5,
+                            5,
                             result.RSC == RalroRia.EnumResultStatusCode.FAIL ?
-                                (Int16)9 :
-                                (Int16)0,
+                                (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG :
+                                (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
                             result.RSC == RalroRia.EnumResultStatusCode.FAIL ?
-                                (Int32)result.responseArgument.Length :
-                                (Int32)0,
+                                result.responseArgument.Length :
+                                0,
                             "RSC = " + result.RSC);
                         }
                         #endregion
@@ -274,17 +270,17 @@ namespace FR_WA
                         {
                             // This is threshold minus reading, so it is also negative. For
                             // example, a reading of -40 with a maximum of -45 gives -5.
-                            var dffValue = (RFU_RSSIRx_Thresh_Max - RFU_RSSIRx_dB_Value);
-                            var MessageText = "[NG] RSSI max threshold over. Diff with threshold max = " + dffValue;
+                            var diffValue = (RFU_RSSIRx_Thresh_Max - RFU_RSSIRx_dB_Value);
+                            var MessageText = "[NG] RSSI max threshold over. Diff with threshold max = " + diffValue;
                             sequenceResult = ResultType.kResult_NG;
                             NtdErrorCodeFR.SequenceError(50,
-                            (UInt16)5,
+                            5,
                             result.RSC == RalroRia.EnumResultStatusCode.FAIL ?
-                                (Int16)9 :
-                                (Int16)0,
+                                (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG :
+                                (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
                             result.RSC == RalroRia.EnumResultStatusCode.FAIL ?
-                                (Int32)result.responseArgument.Length :
-                                (Int32)0,
+                                result.responseArgument.Length :
+                                0,
                             "RSC = " + result.RSC);
                         }
                         #endregion
@@ -318,24 +314,24 @@ namespace FR_WA
             // everything before it passed.
             if (isOpenWTR)
             {
-                F2USBCommand command2 = new F2USBCommand(
+                F2USBCommand command = new F2USBCommand(
                 RalroRia.EnumFRCommand.MP_End,
                 "");
 
-                CommunicationResultF2USB result = comFR.SendCommandWithRetry(command2);
+                CommunicationResultF2USB result = comFR.SendCommandWithRetry(command);
 
                 if (result.totalResult != true && sequenceResult == ResultType.kResult_OK)
                 {
                     sequenceResult = result.RSC == RalroRia.EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
 
                     NtdErrorCodeFR.SequenceError(50,
-                    (UInt16)6,
+                    6,
                     result.RSC == RalroRia.EnumResultStatusCode.FAIL ?
-                        (Int16)9 :
-                        (Int16)0,
+                        (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG :
+                        (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
                     result.RSC == RalroRia.EnumResultStatusCode.FAIL ?
-                        (Int32)result.responseArgument.Length :
-                        (Int32)0,
+                        result.responseArgument.Length :
+                        0,
                     "RSC = " + result.RSC);
                 }
             }

@@ -77,7 +77,7 @@ namespace FR_WA
                                 NtdErrorCodeFR.SequenceError(
                                     (int)NtdErrCode.EnumOrderFR.MIC_CALIBRATION,
                                     1,
-                                    sendCmdResult.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                                    sendCmdResult.RSC == EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
                                     sendCmdResult.RSC == EnumResultStatusCode.FAIL ? sendCmdResult.responseArgument.Length : 0,
                                     "RSC = " + sendCmdResult.RSC);
                             }
@@ -106,7 +106,7 @@ namespace FR_WA
                                 NtdErrorCodeFR.SequenceError(
                                     (int)NtdErrCode.EnumOrderFR.MIC_CALIBRATION,
                                     2,
-                                    sendCmdResult.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                                    sendCmdResult.RSC == EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
                                     sendCmdResult.RSC == EnumResultStatusCode.FAIL ? sendCmdResult.responseArgument.Length : 0,
                                     "RSC = " + sendCmdResult.RSC);
                             }
@@ -131,7 +131,7 @@ namespace FR_WA
                                 NtdErrorCodeFR.SequenceError(
                                     (int)NtdErrCode.EnumOrderFR.MIC_CALIBRATION,
                                     3,
-                                    sendCmdResult.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                                    sendCmdResult.RSC == EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
                                     sendCmdResult.RSC == EnumResultStatusCode.FAIL ? sendCmdResult.responseArgument.Length : 0,
                                     "RSC = " + sendCmdResult.RSC);
                             }
@@ -234,7 +234,7 @@ namespace FR_WA
                                             NtdErrorCodeFR.SequenceError(
                                                 (int)NtdErrCode.EnumOrderFR.MIC_CALIBRATION,
                                                 5,
-                                                sendCmdResult.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                                                sendCmdResult.RSC == EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
                                                 sendCmdResult.RSC == EnumResultStatusCode.FAIL ? sendCmdResult.responseArgument.Length : 0,
                                                 "RSC = " + sendCmdResult.RSC);
                                         }
@@ -286,7 +286,7 @@ namespace FR_WA
                         NtdErrorCodeFR.SequenceError(
                             (int)NtdErrCode.EnumOrderFR.MIC_CALIBRATION,
                             6,
-                            sendCmdResult.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                            sendCmdResult.RSC == EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
                             sendCmdResult.RSC == EnumResultStatusCode.FAIL ? sendCmdResult.responseArgument.Length : 0,
                             "RSC = " + sendCmdResult.RSC);
                     }
@@ -352,24 +352,24 @@ namespace FR_WA
             adjust_val = (float) (20.0 * Math.Log10((double) amp_target / (double) amp_input));
 
             // 0.5dB step調整用に調整値量をround
-            float rounded = adjust_val - ((float) Math.Floor(adjust_val));
-            if (-1.0f < rounded && rounded <= -0.8f)
+            float fraction = adjust_val - ((float) Math.Floor(adjust_val));
+            if (-1.0f < fraction && fraction <= -0.8f)
             {
                 adjust_val = (float) Math.Floor(adjust_val) + (-1.0f);
             }
-            else if (-0.8f < rounded && rounded <= -0.3f)
+            else if (-0.8f < fraction && fraction <= -0.3f)
             {
                 adjust_val = (float) Math.Floor(adjust_val) + (-0.5f);
             }
-            else if (-0.3f < rounded && rounded <= 0.3f)
+            else if (-0.3f < fraction && fraction <= 0.3f)
             {
                 adjust_val = (float) Math.Floor(adjust_val);
             }
-            else if (0.3f < rounded && rounded <= 0.8f)
+            else if (0.3f < fraction && fraction <= 0.8f)
             {
                 adjust_val = (float) Math.Floor(adjust_val) + 0.5f;
             }
-            else if (0.8f < rounded && rounded < 1.0f)
+            else if (0.8f < fraction && fraction < 1.0f)
             {
                 adjust_val = (float) Math.Floor(adjust_val) + 1.0f;
             }

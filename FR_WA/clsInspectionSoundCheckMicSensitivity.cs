@@ -79,7 +79,7 @@ namespace FR_WA
 
                 if (sequenceResult == ResultType.kResult_OK)
                 {
-                    float buf = 0;
+                    float pgaGainDb = 0;
                     // max is the configured PGA gain ceiling in dB. The byte counts half-dB steps.
                     float max = (float)inspectProperty.Inspection_Sound_CheckMicCalibration_PGAGainMax_db;
                     // Codes up to twice the ceiling are positive gain. Higher codes are read as
@@ -88,16 +88,16 @@ namespace FR_WA
                     // threshold.
                     if (pgaGainData <= (byte)(max * 2))
                     {
-                        buf = (float)pgaGainData / 2;
+                        pgaGainDb = (float)pgaGainData / 2;
                     }
                     else
                     {
-                        buf = ((float)pgaGainData - 64) / 2;
+                        pgaGainDb = ((float)pgaGainData - 64) / 2;
                     }
                     // float.ToString uses the current culture, so the decimal mark of a value like
                     // 6.5 follows the PC settings in both the label and the CSV. The CSV column
                     // gets this converted value, not the raw hex byte.
-                    strResult = buf.ToString();
+                    strResult = pgaGainDb.ToString();
                     // Shows the gain at once. The end of Do rewrites the same label with the
                     // pass/fail result.
                     DelegeteWriteText.writeText(strResult, ownControl, lblResult_Sound_CheckMicSensitivity_Calib);

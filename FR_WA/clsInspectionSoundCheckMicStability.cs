@@ -29,7 +29,7 @@ namespace FR_WA
                     NtdErrorCodeFR.SequenceError(
                         10,
                         0,
-                        result.RSC == RalroRia.EnumResultStatusCode.FAIL ? 9 : 0,
+                        result.RSC == RalroRia.EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
                         result.RSC == RalroRia.EnumResultStatusCode.FAIL ? result.responseArgument.Length : 0,
                         "RSC = " + result.RSC);
                 }

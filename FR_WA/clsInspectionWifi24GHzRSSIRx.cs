@@ -100,7 +100,7 @@ namespace FR_WA
                         NtdErrorCodeFR.SequenceError(
                             22,
                             0,
-                            result.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                            result.RSC == EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
                             result.RSC == EnumResultStatusCode.FAIL ? result.responseArgument.Length : 0,
                             "RSC = " + result.RSC);
                     }
@@ -109,7 +109,7 @@ namespace FR_WA
                         NtdErrorCodeFR.SequenceError(
                             32,
                             0,
-                            result.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                            result.RSC == EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
                             result.RSC == EnumResultStatusCode.FAIL ? result.responseArgument.Length : 0,
                             "RSC = " + result.RSC);
                     }
@@ -118,7 +118,7 @@ namespace FR_WA
                         NtdErrorCodeFR.SequenceError(
                             42,
                             0,
-                            result.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                            result.RSC == EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
                             result.RSC == EnumResultStatusCode.FAIL ? result.responseArgument.Length : 0,
                             "RSC = " + result.RSC);
                     }
@@ -128,7 +128,7 @@ namespace FR_WA
             string response = "";
             string responseResult;
             string packetLengthString = "";
-            string responseArgumentHex = "";
+            string packetCountArgument = "";
 
             double packetErrorRate = 0;
 
@@ -144,8 +144,8 @@ namespace FR_WA
                 for (int retry = 0; retry <= InspectRetry_num; retry++)
                 {
                     Logger.WriteWithDateTime("Rx Test #" + retry.ToString() + "/" + InspectRetry_num.ToString() + Environment.NewLine);
-                    F2USBCommand txPacketCommand = new F2USBCommand(EnumFRCommand.ATH_StartRxTest, "");
-                    string commandString = comFR.SendCommandForRxTest(txPacketCommand, inspectProperty.COMMAND_LOOP_WAIT, inspectProperty.CALLBACK_TIME_OUT);
+                    F2USBCommand startRxTestCommand = new F2USBCommand(EnumFRCommand.ATH_StartRxTest, "");
+                    string commandString = comFR.SendCommandForRxTest(startRxTestCommand, inspectProperty.COMMAND_LOOP_WAIT, inspectProperty.CALLBACK_TIME_OUT);
                     int waitDuration = int.Parse(ConfigurationSettings.AppSettings["ATH_STARTRXTEST_WAIT_TIME"]);
                     Thread.Sleep(waitDuration);
                     Logger.WriteWithDateTime("CTR Rx Packet Num     = " + UDPErrorRateRx_Packets_num + Environment.NewLine);
@@ -175,74 +175,74 @@ namespace FR_WA
                         if (Environment.TickCount - start > waitTime) { break; }
                     }
                     Logger.WriteWithDateTime("Start Rx Test Received = " + response + Environment.NewLine);
-                    CommunicationResultF2USB resultS1 = new CommunicationResultF2USB();
-                    resultS1.response = response;
+                    CommunicationResultF2USB rxTestResult = new CommunicationResultF2USB();
+                    rxTestResult.response = response;
                     Thread.Sleep(inspectProperty.COMMAND_WAIT);
-                    // An empty response means a timeout. resultS1 then keeps its default fields,
+                    // An empty response means a timeout. rxTestResult then keeps its default fields,
                     // and getTotalResult decides the outcome from those defaults.
-                    if (resultS1.response != "")
+                    if (rxTestResult.response != "")
                     {
                         NtdUtility.WriteColorResponseCommandFR(response, Logger, RalroRia.ComLogModeAll);
-                        NtdFRUtil.CheckForSuccessfulCommunication(response, commandString, ref resultS1);
-                        resultS1.responseArgument = NtdFRUtil.GetArgumentByResponse(response);
-                        responseResult = NtdFRUtil.GenerateStringFromResult(resultS1);
+                        NtdFRUtil.CheckForSuccessfulCommunication(response, commandString, ref rxTestResult);
+                        rxTestResult.responseArgument = NtdFRUtil.GetArgumentByResponse(response);
+                        responseResult = NtdFRUtil.GenerateStringFromResult(rxTestResult);
                         Logger.WriteWithDateTime("ResponseResult = " + responseResult + Environment.NewLine);
                     }
                     else
                     {
                         Logger.WriteWithDateTime("ResponseResult = Received Timeout Error!!" + Environment.NewLine);
                     }
-                    resultS1.totalResult = NtdFRUtil.getTotalResult(resultS1);
+                    rxTestResult.totalResult = NtdFRUtil.getTotalResult(rxTestResult);
 
                     //Get Status
 
-                    if (resultS1.totalResult == false)
+                    if (rxTestResult.totalResult == false)
                     {
-                        sequenceResult = resultS1.RSC == EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
+                        sequenceResult = rxTestResult.RSC == EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
                         if (Wifi24GHz_C == 1)
                         {
                             NtdErrorCodeFR.SequenceError(
                                 22,
                                 1,
-                                resultS1.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
-                                resultS1.RSC == EnumResultStatusCode.FAIL ? resultS1.responseArgument.Length : 0,
-                                "RSC = " + resultS1.RSC);
+                                rxTestResult.RSC == EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
+                                rxTestResult.RSC == EnumResultStatusCode.FAIL ? rxTestResult.responseArgument.Length : 0,
+                                "RSC = " + rxTestResult.RSC);
                         }
                         else if (Wifi24GHz_C == 2)
                         {
                             NtdErrorCodeFR.SequenceError(
                                 32,
                                 1,
-                                resultS1.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
-                                resultS1.RSC == EnumResultStatusCode.FAIL ? resultS1.responseArgument.Length : 0,
-                                "RSC = " + resultS1.RSC);
+                                rxTestResult.RSC == EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
+                                rxTestResult.RSC == EnumResultStatusCode.FAIL ? rxTestResult.responseArgument.Length : 0,
+                                "RSC = " + rxTestResult.RSC);
                         }
                         else if (Wifi24GHz_C == 3)
                         {
                             NtdErrorCodeFR.SequenceError(
                                 42,
                                 1,
-                                resultS1.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
-                                resultS1.RSC == EnumResultStatusCode.FAIL ? resultS1.responseArgument.Length : 0,
-                                "RSC = " + resultS1.RSC);
+                                rxTestResult.RSC == EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
+                                rxTestResult.RSC == EnumResultStatusCode.FAIL ? rxTestResult.responseArgument.Length : 0,
+                                "RSC = " + rxTestResult.RSC);
                         }
                     }
                     else
                     {
                         // A reply after a failed attempt makes the retried test count.
                         sequenceResult = ResultType.kResult_OK;
-                        responseArgumentHex = resultS1.responseArgument;
+                        packetCountArgument = rxTestResult.responseArgument;
                         // The argument is expected as "received#total". Without a '#', no rate is
                         // computed, and no rate is stored or written to the summary. The sequence
                         // result still stays OK.
-                        if (responseArgumentHex.IndexOf("#") >= 0)
+                        if (packetCountArgument.IndexOf("#") >= 0)
                         {
-                            string[] resultP = responseArgumentHex.Split('#');
-                            Logger.WriteWithDateTime("Rx Recevied Packet num = " + resultP[0] + " Total Packet num  = " + resultP[1] + Environment.NewLine);
+                            string[] packetCounts = packetCountArgument.Split('#');
+                            Logger.WriteWithDateTime("Rx Recevied Packet num = " + packetCounts[0] + " Total Packet num  = " + packetCounts[1] + Environment.NewLine);
                             try
                             {
-                                double received = double.Parse(resultP[0]);
-                                double totalPacket = double.Parse(resultP[1]);
+                                double received = double.Parse(packetCounts[0]);
+                                double totalPacket = double.Parse(packetCounts[1]);
                                 // The loss rate is given as a percentage. With 980 received of
                                 // 1000 it is (1000-980)/1000*100 = 2.00. A total of 0 does not
                                 // throw in double arithmetic; the result is NaN or infinity and is
@@ -302,8 +302,8 @@ namespace FR_WA
             if (sequenceResult == ResultType.kResult_OK)
             {
                 Logger.WriteWithDateTime("Get CTR RSSI Value after CTR TestRx." + Environment.NewLine);
-                F2USBCommand writePacketCommand1 = new F2USBCommand(EnumFRCommand.ATH_GetRSSI, "");
-                CommunicationResultF2USB result1 = comFR.SendCommandWithRetry(writePacketCommand1);
+                F2USBCommand getRssiCommand = new F2USBCommand(EnumFRCommand.ATH_GetRSSI, "");
+                CommunicationResultF2USB result1 = comFR.SendCommandWithRetry(getRssiCommand);
                 if (result1.totalResult == false)
                 {
                     sequenceResult = result1.RSC == EnumResultStatusCode.FAIL ? ResultType.kResult_NG : ResultType.kResult_FUNCERR;
@@ -312,7 +312,7 @@ namespace FR_WA
                         NtdErrorCodeFR.SequenceError(
                             22,
                             2,
-                            result1.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                            result1.RSC == EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
                             result1.RSC == EnumResultStatusCode.FAIL ? result1.responseArgument.Length : 0,
                             "RSC = " + result1.RSC);
                     }
@@ -321,7 +321,7 @@ namespace FR_WA
                         NtdErrorCodeFR.SequenceError(
                             32,
                             2,
-                            result1.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                            result1.RSC == EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
                             result1.RSC == EnumResultStatusCode.FAIL ? result1.responseArgument.Length : 0,
                             "RSC = " + result1.RSC);
                     }
@@ -330,7 +330,7 @@ namespace FR_WA
                         NtdErrorCodeFR.SequenceError(
                             42,
                             2,
-                            result1.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                            result1.RSC == EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
                             result1.RSC == EnumResultStatusCode.FAIL ? result1.responseArgument.Length : 0,
                             "RSC = " + result1.RSC);
                     }
@@ -343,7 +343,7 @@ namespace FR_WA
             }
 
             //threshold check
-            string status3 = "";
+            string rssiLabelText = "";
             bool resultThresh = false;
             // The RSSI value is read only once above, so each retry of this loop re-checks the
             // same number. An out-of-range value sets kResult_NG, and the next pass then takes the
@@ -352,14 +352,14 @@ namespace FR_WA
             {
                 if (sequenceResult == ResultType.kResult_OK)
                 {
-                    double argumentDouble = new double();
+                    double rssiValue = new double();
                     // TryParse failure leaves 0, and the check then runs against 0.
-                    double.TryParse(responseArgumentRssi, out argumentDouble);
-                    if (argumentDouble < RSSIRx_Thresh_Min)
+                    double.TryParse(responseArgumentRssi, out rssiValue);
+                    if (rssiValue < RSSIRx_Thresh_Min)
                     {
                         // The difference is negative when below the minimum. An RSSI of -85 with a
                         // minimum of -80 logs -5.
-                        string errorString = "[NG] RSSI min threshold over. " + "Diff with threshold min = " + (argumentDouble - RSSIRx_Thresh_Min).ToString();
+                        string errorString = "[NG] RSSI min threshold over. " + "Diff with threshold min = " + (rssiValue - RSSIRx_Thresh_Min).ToString();
                         // A threshold miss is reported as kResult_NG rather than kResult_FUNCERR. Under the rule
                         // above, that stops any further retry of the threshold check.
                         sequenceResult = ResultType.kResult_NG;
@@ -391,10 +391,10 @@ namespace FR_WA
                                 errorString);
                         }
                     }
-                    else if (argumentDouble > RSSIRx_Thresh_Max)
+                    else if (rssiValue > RSSIRx_Thresh_Max)
                     {
                         // The difference is negative when above the maximum.
-                        string errorString = "[NG] RSSI max threshold over. " + "Diff with threshold max = " + (RSSIRx_Thresh_Max - argumentDouble).ToString();
+                        string errorString = "[NG] RSSI max threshold over. " + "Diff with threshold max = " + (RSSIRx_Thresh_Max - rssiValue).ToString();
                         sequenceResult = ResultType.kResult_NG;
                         if (Wifi24GHz_C == 1)
                         {
@@ -429,7 +429,7 @@ namespace FR_WA
                         resultThresh = true;
                     }
 
-                    status3 = responseArgumentRssi + " dB";
+                    rssiLabelText = responseArgumentRssi + " dB";
 
                     if (Wifi24GHz_C == 1)
                     {
@@ -459,7 +459,7 @@ namespace FR_WA
                     // When the sequence was not OK before any check ran, the logged RSSI is
                     // forced to "0"; a checked value that missed is kept. The summary keeps
                     // whatever it held before.
-                    if (status3 == "")
+                    if (rssiLabelText == "")
                     {
                         responseArgumentRssi = "0";
                     }
@@ -472,7 +472,7 @@ namespace FR_WA
 
             // The label shows the raw RSSI with " dB" appended once a check has run, and "-"
             // otherwise.
-            NtdUtility.WriteResultToResultLabel2(DelegeteWriteText, ownControl, lblResult, sequenceResult, status3 != "" ? status3 : "-");
+            NtdUtility.WriteResultToResultLabel2(DelegeteWriteText, ownControl, lblResult, sequenceResult, rssiLabelText != "" ? rssiLabelText : "-");
 
             // Every Do() in this file returns false on both success and failure. The outcome is
             // carried only in sequenceResult.
@@ -507,8 +507,8 @@ namespace FR_WA
             {
                 // The start time is sent as local time in the form date#time, for example
                 // "2024/05/01#09:30", with '/' and ':' whatever the PC's culture.
-                string responseArgumentWithCmd = DateTime.Now.ToString("yyyy/MM/dd#HH:mm", System.Globalization.CultureInfo.InvariantCulture);
-                F2USBCommand command = new F2USBCommand(EnumFRCommand.TESTER_SetTime, responseArgumentWithCmd);
+                string startTimeArgument = DateTime.Now.ToString("yyyy/MM/dd#HH:mm", System.Globalization.CultureInfo.InvariantCulture);
+                F2USBCommand command = new F2USBCommand(EnumFRCommand.TESTER_SetTime, startTimeArgument);
                 CommunicationResultF2USB result = comFR.SendCommandWithRetry(command);
 
                 if (result.totalResult == false)
@@ -517,7 +517,7 @@ namespace FR_WA
                     NtdErrorCodeFR.SequenceError(
                         3,
                         0,
-                        result.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                        result.RSC == EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
                         result.RSC == EnumResultStatusCode.FAIL ? result.responseArgument.Length : 0,
                         "RSC = " + result.RSC);
                 }
@@ -536,7 +536,7 @@ namespace FR_WA
                     NtdErrorCodeFR.SequenceError(
                         3,
                         1,
-                        result.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                        result.RSC == EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
                         result.RSC == EnumResultStatusCode.FAIL ? result.responseArgument.Length : 0,
                         "RSC = " + result.RSC);
                 }
@@ -647,7 +647,7 @@ namespace FR_WA
                     NtdErrorCodeFR.SequenceError(
                         1,
                         1,
-                        result.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                        result.RSC == EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
                         result.RSC == EnumResultStatusCode.FAIL ? result.responseArgument.Length : 0,
                         "RSC = " + result.RSC);
                 }
@@ -664,7 +664,7 @@ namespace FR_WA
                     NtdErrorCodeFR.SequenceError(
                         1,
                         2,
-                        result.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                        result.RSC == EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
                         result.RSC == EnumResultStatusCode.FAIL ? result.responseArgument.Length : 0,
                         "RSC = " + result.RSC);
                 }
@@ -692,8 +692,8 @@ namespace FR_WA
                 // The mic amp gain is converted to steps of 0.5 starting at 10.5. A gain of 20.0
                 // gives (20.0-10.5)*2 = 19, sent as "13". A value below 10.5 goes negative, and X2
                 // then formats it as eight hex digits. The cast truncates quarter steps.
-                int micampgainChangeType = (int)((inspectProperty.Inspection_Result_CheckDUTConnection_AUDIOInitMicAmpGain - 10.5) * 2.0);
-                string micampgain = string.Format("{0,2:X2}", micampgainChangeType);
+                int micAmpGainStep = (int)((inspectProperty.Inspection_Result_CheckDUTConnection_AUDIOInitMicAmpGain - 10.5) * 2.0);
+                string micampgain = string.Format("{0,2:X2}", micAmpGainStep);
                 string argument = inspectProperty.Inspection_Result_CheckDUTConnection_AUDIOInitMicSamplingType.ToString() + "#" + inspectProperty.Inspection_Result_CheckDUTConnection_AUDIOInitMicSamplingRate.ToString() + "#" + micampgain;
                 SummaryCsv.Header["AUDIO_Init MicSamplingType"] = Define.getNameFR_AUDIO_SamplingType((Define.FR_AUDIO_SamplingType)inspectProperty.Inspection_Result_CheckDUTConnection_AUDIOInitMicSamplingType);
                 SummaryCsv.Header["AUDIO_Init MicSamplingRate"] = Define.getNameFR_AUDIO_SamplingRate((Define.FR_AUDIO_SamplingRate)inspectProperty.Inspection_Result_CheckDUTConnection_AUDIOInitMicSamplingRate);
@@ -708,7 +708,7 @@ namespace FR_WA
                     NtdErrorCodeFR.SequenceError(
                         1,
                         4,
-                        result.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                        result.RSC == EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
                         result.RSC == EnumResultStatusCode.FAIL ? result.responseArgument.Length : 0,
                         "RSC = " + result.RSC);
                 }
@@ -742,7 +742,7 @@ namespace FR_WA
                         NtdErrorCodeFR.SequenceError(
                             4,
                             0,
-                            result.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                            result.RSC == EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
                             result.RSC == EnumResultStatusCode.FAIL ? result.responseArgument.Length : 0,
                             "RSC = " + result.RSC);
                     }
@@ -763,7 +763,7 @@ namespace FR_WA
                         NtdErrorCodeFR.SequenceError(
                             4,
                             0,
-                            result.RSC == EnumResultStatusCode.FAIL ? 9 : 0,
+                            result.RSC == EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
                             result.RSC == EnumResultStatusCode.FAIL ? result.responseArgument.Length : 0,
                             "RSC = " + result.RSC);
                     }

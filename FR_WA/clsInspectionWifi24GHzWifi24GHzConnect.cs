@@ -41,7 +41,7 @@ namespace FR_WA
                     NtdErrorCodeFR.SequenceError(
                         Wifi24GHz_C * 10 + 11,
                         sub,
-                        result.RSC == RalroRia.EnumResultStatusCode.FAIL ? 9 : 0,
+                        result.RSC == RalroRia.EnumResultStatusCode.FAIL ? (int)NtdErrCode.EnumErrorCode.ERRORTYPE_NG : (int)NtdErrCode.EnumErrorCode.ERRORTYPE_FUNCERR,
                         result.RSC == RalroRia.EnumResultStatusCode.FAIL ? result.responseArgument.Length : 0,
                         "RSC = " + result.RSC);
                 }
