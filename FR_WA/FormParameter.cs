@@ -52,12 +52,12 @@ namespace FR_WA
         /// </summary>
         private void Init()
         {
-            this.Text = (setting as SettingBaseTmp).getFormTitle();
-            this.lblFileName.Text = (setting as SettingBaseTmp).fileName;
+            this.Text = setting.getFormTitle();
+            this.lblFileName.Text = setting.fileName;
 
             // With no file name there is nothing to overwrite, so the overwrite button is disabled
             // for both a null and an empty name.
-            if ((setting as SettingBaseTmp).fileName == null || (setting as SettingBaseTmp).fileName.Length == 0)
+            if (setting.fileName == null || setting.fileName.Length == 0)
                 btnOverWriteFile.Enabled = false;
         }
 
@@ -389,8 +389,8 @@ namespace FR_WA
             btnCancel.Text = btnBack.Text;
             // Title and file name label are refreshed because the confirmation step can change the
             // file name.
-            this.Text = (setting as SettingBaseTmp).getFormTitle();
-            this.lblFileName.Text = (setting as SettingBaseTmp).fileName;
+            this.Text = setting.getFormTitle();
+            this.lblFileName.Text = setting.fileName;
             MessageBox.Show("File Saved", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 

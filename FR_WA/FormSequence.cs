@@ -279,11 +279,11 @@ namespace FR_WA
                 this.Close();
                 return;
             }
-            DialogResult result1;
-            result1 = MessageBox.Show("settings changed. save new file?", "confirm",
+            DialogResult result;
+            result = MessageBox.Show("settings changed. save new file?", "confirm",
                 MessageBoxButtons.YesNoCancel,
                 MessageBoxIcon.Question);
-            if (result1 == DialogResult.Yes)
+            if (result == DialogResult.Yes)
             {
                 // The form closes only after a confirmed save; declining the file name keeps the
                 // form and its edits.
@@ -293,7 +293,7 @@ namespace FR_WA
                     this.Close();
                 }
             }
-            else if (result1 == DialogResult.No)
+            else if (result == DialogResult.No)
             {
                 this.Close();
             }

@@ -88,12 +88,12 @@ namespace FR_WA
         /// <returns>xml文字列</returns>
         public string GetXmlString()
         {
-            System.IO.StringWriter writer1 = new System.IO.StringWriter();
+            System.IO.StringWriter writer = new System.IO.StringWriter();
             // A StringWriter makes Save write encoding="utf-16" in the declaration.
-            this.XmlDoc.Save(writer1);  // 末尾に System.Environment.NewLine が追加される
+            this.XmlDoc.Save(writer);  // 末尾に System.Environment.NewLine が追加される
             // crc算出時のエンコードUTF-8に合わせる（中身はまだUTF-16）
-            writer1.GetStringBuilder().Replace("utf-16", "UTF-8", 30, 6);
-            return writer1.ToString();
+            writer.GetStringBuilder().Replace("utf-16", "UTF-8", 30, 6);
+            return writer.ToString();
         }
 
         /// <summary>
@@ -102,23 +102,23 @@ namespace FR_WA
         /// <returns>XMLのCRC文字列</returns>
         public string GetXmlStringWithCRC()
         {
-        MioCRC crc1 = new MioCRC();
+        MioCRC crcCalculator = new MioCRC();
         //xmlステートメントからCRCを計算するので
-            string xmlLast1 = GetXmlString();
+            string xmlText = GetXmlString();
             // 0xFFFF is the CRC seed. The result comes back through the same ref variable.
-            ushort initGetValue1 = 0xFFFF;
+            ushort crc = 0xFFFF;
             //CRC計算
-            crc1.CalcurateCrc16(ref initGetValue1, System.Text.Encoding.UTF8.GetBytes(xmlLast1), System.Text.Encoding.UTF8.GetByteCount(xmlLast1));
+            crcCalculator.CalcurateCrc16(ref crc, System.Text.Encoding.UTF8.GetBytes(xmlText), System.Text.Encoding.UTF8.GetByteCount(xmlText));
             //xml改行コード LFに  改行が無いのでタグ付けるとxmlとして無効ファイルになるので
             //xml改行コードLFならCRCは改行が2つ入るようになる
-            xmlLast1 += System.Environment.NewLine;
+            xmlText += System.Environment.NewLine;
             // The CRC is computed before these lines are added, so the trailing line breaks and
             // the crc tag are not part of the checksum.
-            xmlLast1 += System.Environment.NewLine;
+            xmlText += System.Environment.NewLine;
             // x4 gives four lowercase hex digits with leading zeros, for example 0x0A3F becomes
             // "0a3f".
-            xmlLast1 += "<crc>" + initGetValue1.ToString("x4") + "</crc>";
-            return xmlLast1;
+            xmlText += "<crc>" + crc.ToString("x4") + "</crc>";
+            return xmlText;
         }
     }
 

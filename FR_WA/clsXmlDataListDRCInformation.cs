@@ -297,9 +297,9 @@ namespace FR_WA
             communicationModuleDetail.Attributes.Append(attName);
 
             //エレメント通信モジュールのマックアドレスを作成して
-            XmlAttribute macAdrJan = XmlDoc.CreateAttribute("macAddress", URI_PRODUCT);
-            macAdrJan.InnerText = macAddress;
-            communicationModuleDetail.Attributes.Append(macAdrJan);
+            XmlAttribute attMacAddress = XmlDoc.CreateAttribute("macAddress", URI_PRODUCT);
+            attMacAddress.InnerText = macAddress;
+            communicationModuleDetail.Attributes.Append(attMacAddress);
         }
 
         /// <summary>
