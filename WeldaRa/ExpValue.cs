@@ -10,7 +10,7 @@ namespace WeldaRa
 	/// </summary>
 	public class ExpValue<T>
 	{
-		private T value;
+		private T storedValue;
 		private bool isSet;
 
 		public ExpValue()
@@ -25,27 +25,27 @@ namespace WeldaRa
 		[XmlText]
 		public string Text
 		{
-			get { return isSet ? Convert.ToString(value, CultureInfo.InvariantCulture) : null; }
+			get { return isSet ? Convert.ToString(storedValue, CultureInfo.InvariantCulture) : null; }
 			set
 			{
 				isSet = value != null;
-				this.value = isSet ? (T)Convert.ChangeType(value, typeof(T), CultureInfo.InvariantCulture) : default(T);
+				this.storedValue = isSet ? (T)Convert.ChangeType(value, typeof(T), CultureInfo.InvariantCulture) : default(T);
 			}
 		}
 
 		public T get()
 		{
-			return value;
+			return storedValue;
 		}
 
 		public T get(T defaultValue)
 		{
-			return isSet ? value : defaultValue;
+			return isSet ? storedValue : defaultValue;
 		}
 
 		public void set(T newValue)
 		{
-			value = newValue;
+			storedValue = newValue;
 			isSet = true;
 		}
 	}

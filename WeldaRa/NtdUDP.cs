@@ -14,7 +14,7 @@ namespace WeldaRa
 	/// </summary>
 	public class NtdUDP
 	{
-		private UdpClient client;
+		private UdpClient txClient;
 		private IPEndPoint unitEndPoint;
 		private int sentPackets;
 
@@ -26,24 +26,24 @@ namespace WeldaRa
 		public NtdUDP()
 		{
 			unitEndPoint = new IPEndPoint(IPAddress.Parse(ConfigurationManager.AppSettings["UNIT_UDP_ADDRESS"]), int.Parse(ConfigurationManager.AppSettings["UNIT_UDP_PORT"]));
-			client = new UdpClient();
+			txClient = new UdpClient();
 		}
 
 		/// <summary>
-		/// データパケットを num 個、length バイトで送る。
+		/// データパケットを packetCount 個、packetLength バイトで送る。
 		/// ユニットの受信バッファがあふれないよう、16 パケットごとに 1 msec 待つ。
 		/// </summary>
-		public void StartTx(int num, int length)
+		public void StartTx(int packetCount, int packetLength)
 		{
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < packetCount; i++)
 			{
-				send(("D" + i.ToString("D6")).PadRight(length, 'x'));
+				send(("D" + i.ToString("D6")).PadRight(packetLength, 'x'));
 				if (i % 16 == 15)
 				{
 					Thread.Sleep(1);
 				}
 			}
-			sentPackets = num;
+			sentPackets = packetCount;
 		}
 
 		/// <summary>
@@ -60,7 +60,7 @@ namespace WeldaRa
 		private void send(string packet)
 		{
 			byte[] data = Encoding.ASCII.GetBytes(packet);
-			client.Send(data, data.Length, unitEndPoint);
+			txClient.Send(data, data.Length, unitEndPoint);
 		}
 	
 		/// <summary>

@@ -577,7 +577,7 @@ class Unit:
             except OSError as e:        # e.g. a stray ICMP error; nothing to do
                 self.log("UDP receive: %s" % e)
                 return
-            if self.rx is None or len(pkt) < 7 or not pkt[1:7].isdigit():
+            if self.rx is None or len(pkt) < MIN_PACKET_LEN or not pkt[1:7].isdigit():
                 continue                # no Rx test running, or not a test packet
             number = int(pkt[1:7])
             if pkt[:1] == b"D":
@@ -653,18 +653,18 @@ class Unit:
 
 
 def main(argv=None):
-    ap = argparse.ArgumentParser(
+    parser = argparse.ArgumentParser(
         description="Stand-in for the FR_WA unit under test and the access point.")
-    ap.add_argument("--app-config", default=os.path.join(HERE, "..", "App.config"),
-                    help="station App.config (default: ../App.config next to this script)")
-    ap.add_argument("--values", default=os.path.join(HERE, "fr_unit.json"),
-                    help="JSON hardware values, re-read on every command "
-                         "(default: stubs/fr_unit.json)")
-    ap.add_argument("--record", default=None,
-                    help="append every received command to FILE, one line each")
-    ap.add_argument("-v", "--verbose", action="store_true",
-                    help="log frames and events on stderr")
-    args = ap.parse_args(argv)
+    parser.add_argument("--app-config", default=os.path.join(HERE, "..", "App.config"),
+                        help="station App.config (default: ../App.config next to this script)")
+    parser.add_argument("--values", default=os.path.join(HERE, "fr_unit.json"),
+                        help="JSON hardware values, re-read on every command "
+                             "(default: stubs/fr_unit.json)")
+    parser.add_argument("--record", default=None,
+                        help="append every received command to FILE, one line each")
+    parser.add_argument("-v", "--verbose", action="store_true",
+                        help="log frames and events on stderr")
+    args = parser.parse_args(argv)
 
     unit = None
     try:

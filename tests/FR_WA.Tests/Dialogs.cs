@@ -27,8 +27,8 @@ namespace FR_WA.Tests
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !answered.Contains(f));
                 if (dialog == null) return;
                 answered.Add(dialog);
-                FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                Seen.Add((text != null ? text.GetValue(dialog) : dialog.Text) + " [" + string.Join(" ", dialog.Controls.OfType<Button>().Select(b => b.Text)) + "]");
+                FieldInfo textField = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                Seen.Add((textField != null ? textField.GetValue(dialog) : dialog.Text) + " [" + string.Join(" ", dialog.Controls.OfType<Button>().Select(b => b.Text)) + "]");
                 Action<Form> answer = queue.Count > 0 ? queue.Dequeue() : null;
                 dialog.BeginInvoke((Action)delegate
                 {
